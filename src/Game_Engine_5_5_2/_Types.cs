@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using Physics = XNA_Engine_5_0_0.XNA_Physics;
 using System.Xml.Serialization;
 
 namespace XNA_Engine_5_0_0

@@ -69,6 +69,7 @@ namespace XNA_Engine_5_0_0
         {
             Type type = typeof(T);
             XmlSerializer xser = new XmlSerializer(type);
+            name = name.Replace('\\', Path.DirectorySeparatorChar);
             
             //accessing file
             using (XmlReader reader = XmlReader.Create(name))
@@ -83,6 +84,7 @@ namespace XNA_Engine_5_0_0
         {
             Type type = typeof(T);
             XmlSerializer xser = new XmlSerializer(type);
+            name = name.Replace('\\', Path.DirectorySeparatorChar);
             if (!Directory.Exists("Xml"))
             {
                 Directory.CreateDirectory("Xml"); 

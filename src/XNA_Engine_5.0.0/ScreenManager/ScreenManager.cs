@@ -5,12 +5,12 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.Linq;
 using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using System.Windows.Forms;
+using Keys = Microsoft.Xna.Framework.Input.Keys;
+using ButtonState = Microsoft.Xna.Framework.Input.ButtonState;
 
 
 namespace XNA_Engine_5_0_0
@@ -1673,7 +1673,7 @@ namespace XNA_Engine_5_0_0
                 }
                 catch
                 {                    
-                    using (Stream titleStream = File.OpenRead(loc + name))
+                    using (Stream titleStream = File.OpenRead((loc + name).Replace('\\', Path.DirectorySeparatorChar)))
                     {
                         Texture2D texture = Texture2D.FromStream(game.graphics.GraphicsDevice, titleStream);
                         imageDictionary.Add(name, texture);

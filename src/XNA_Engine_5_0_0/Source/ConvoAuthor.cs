@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using BrateVel_Engine;
 
 namespace XNA_Engine_5_0_0
 {

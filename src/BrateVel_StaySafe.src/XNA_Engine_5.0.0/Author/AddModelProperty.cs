@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using XNA_Engine_5_0_0.Xml;
 
 namespace XNA_Engine_5_0_0
 {

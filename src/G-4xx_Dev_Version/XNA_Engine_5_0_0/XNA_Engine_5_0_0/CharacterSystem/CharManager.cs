@@ -5,7 +5,6 @@ using System.IO;
 using System.Xml.Serialization;
 using System.Diagnostics;
 
-using MicrosoftSpeech = Microsoft.Speech.Synthesis;
 
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
