@@ -112,7 +112,7 @@ namespace XNA_Engine_5_0_0
                 //Define temp list of visible buttons on current screen
                 foreach (ScreenItem item in Game.ScreenManager.CurrentScreen.ItemData)
                 {
-                    if (item.type == ScreenItemType.Button && item.WheelLocation != null && item.IsVisible)
+                    if (item.type == ElementType.Button && item.WheelLocation != null && item.IsVisible)
                     {
                         if (item.IsVisible) { bVisibleButton = true; }
                     }

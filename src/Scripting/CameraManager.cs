@@ -112,7 +112,7 @@ namespace XNA_Engine_5_0_0
                              camera = new OrbitCamera(Game);
                         break;
                         case CameraType.Follow:
-                             camera = new FollowCamera(Game, new Vector3(0, 0, 100), new Vector3(0, 0, 100), Vector3.Up);
+                             camera = new FollowCamera(Game, new Vector3(0, 0, 100), new Vector3(0, 0, -100), Vector3.Up);
                         break;
                         case CameraType.FirstPerson:
                             camera = new FirstPersonCam(Game);
@@ -215,7 +215,7 @@ namespace XNA_Engine_5_0_0
 			this.CameraData.CameraList.Add(targetCamera);
             this.CameraData.CameraList.Add(freeCamera);
 
-			SaveCameraData();
+			DataManager.SavePathStorage<CameraData>(this.CameraData, DataFileName);
 			LoadCameraData();
 		}
 

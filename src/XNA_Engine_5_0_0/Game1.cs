@@ -217,7 +217,7 @@ namespace XNA_Engine_5_0_0
             }
 
             ScreenDataLoc = "Xml\\" + ScenarioLanguage + "\\" + ScenarioLocation + "\\ScreenData.xml";
-            ModelDataLoc = "Xml\\" + ScenarioLocation + "\\ModelData.xml";
+            ModelDataLoc = "Xml\\Common\\" + ScenarioLocation + "\\ModelData.xml";
 
             System.Diagnostics.Debug.WriteLine("Updated Data Paths");
 

@@ -3,6 +3,7 @@
 // second on a WinForms timer until Exit() closes the window, then UnloadContent.
 using System;
 using System.Diagnostics;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
@@ -41,6 +42,30 @@ namespace Microsoft.Xna.Framework
         protected override void OnKeyUp(KeyEventArgs e) { Keyboard.Press(e.KeyCode, false); base.OnKeyUp(e); }
         protected override void OnDeactivate(EventArgs e) { Keyboard.Release(); base.OnDeactivate(e); }
         protected override bool IsInputKey(System.Windows.Forms.Keys keyData) { return true; }
+
+        // Without a window manager (a bare Xvfb) nothing marks the focused window active, so Form.ActiveForm stays
+        // null; the window marks itself active on the X root window when it takes the focus, as a window manager does.
+        protected override void OnGotFocus(EventArgs e)
+        {
+            base.OnGotFocus(e);
+            try
+            {
+                IntPtr display = XOpenDisplay(IntPtr.Zero);
+                if (display == IntPtr.Zero) return;
+                IntPtr window = Handle;
+                XChangeProperty(display, XDefaultRootWindow(display), XInternAtom(display, "_NET_ACTIVE_WINDOW", false),
+                    (IntPtr)33, 32, 0, ref window, 1);
+                XCloseDisplay(display);
+            }
+            catch (Exception) { } // not an X11 desktop
+        }
+
+        [DllImport("libX11.so.6")] private static extern IntPtr XOpenDisplay(IntPtr name);
+        [DllImport("libX11.so.6")] private static extern int XCloseDisplay(IntPtr display);
+        [DllImport("libX11.so.6")] private static extern IntPtr XDefaultRootWindow(IntPtr display);
+        [DllImport("libX11.so.6")] private static extern IntPtr XInternAtom(IntPtr display, string name, bool onlyIfExists);
+        [DllImport("libX11.so.6")] private static extern int XChangeProperty(IntPtr display, IntPtr window, IntPtr property, IntPtr type,
+            int format, int mode, ref IntPtr data, int elements);
     }
 
     public class Game : IDisposable
@@ -72,7 +97,7 @@ namespace Microsoft.Xna.Framework
             if (exiting) { UnloadContent(); return; }
             timer = new Timer { Interval = 16 };
             timer.Tick += delegate { if (!exiting) Tick(); };
-            form.Shown += delegate { timer.Start(); };
+            timer.Start();
             Application.Run(form);
             UnloadContent();
         }

@@ -175,7 +175,8 @@ namespace XNA_Engine_5_0_0
                 }
                 catch
                 {
-                    this.GenerateDefaultScreenData();
+                    this.GenerateDefaultScreenData(file);
+                    ScreenDataDictionary.Add(language, ScreenData);
                     System.Diagnostics.Debug.WriteLine("Generated Default Screens for: " + language);
                 }
 
@@ -1823,7 +1824,7 @@ namespace XNA_Engine_5_0_0
        
 
         #region new screen data creation util method
-        public void GenerateDefaultScreenData()
+        public void GenerateDefaultScreenData(string file)
         {
             ScreenData = new ScreenData();
 
@@ -1848,7 +1849,7 @@ namespace XNA_Engine_5_0_0
             itemTwo.ItemType = "Text";
             itemTwo.name = "Test Text 2";
 
-            DataManager.SavePathStorage<ScreenData>(ScreenData, DataFileName);                       
+            DataManager.SavePathStorage<ScreenData>(ScreenData, file);                       
         }
         #endregion
     }

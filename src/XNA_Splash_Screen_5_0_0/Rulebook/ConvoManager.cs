@@ -484,7 +484,7 @@ namespace XNA_Engine_5_0_0
             TempTabList = new List<ScreenItem>();
             foreach (ScreenItem item in Game.ScreenManager.CurrentScreen.ItemData)
             {
-                if (item.type == ScreenItemType.Button)
+                if (item.type == ElementType.Button)
                 {
                     if (item.IsVisible)
                     {

@@ -1,0 +1,40 @@
+using System.IO;
+using Xunit;
+
+namespace XNA_Engine_5_0_0.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void StartShowsTheEntryScreenWithItsEnvironmentAndCameraAndCreatesTheSettings()
+        {
+            using (Game1 game = TestGame.Start())
+            {
+                TestGame.Frames(game, 5);
+
+                DummyScreen entry = game.ScreenManager.ScreenIdDictionary[game.ScreenManager.EntryScreen.ScreenID];
+                Assert.Same(entry, game.ScreenManager.CurrentScreen);
+                Assert.Equal(entry.EnvironmentID, game.EnviroManager.CurrentEnvironment.ID);
+                Assert.Equal(entry.DefaultCameraID, game.CameraManager.CurrentCamera.ID);
+                Assert.True(game.IsGameLoaded);
+                Assert.Equal("Default", game.ScenarioLanguage);
+                Assert.Single(Directory.GetFiles(TestGame.Folder, "PauseAppSettings.xml", SearchOption.AllDirectories));
+            }
+        }
+
+        [Fact]
+        public void MissingCameraFileFallsBackOnTheDefaultCamerasAndTheGameStillStarts()
+        {
+            string cameraFile = Path.Combine("Xml", "Common", "Scenario5", "CameraData.xml");
+            using (Game1 game = TestGame.Start(folder => File.Delete(Path.Combine(folder, cameraFile))))
+            {
+                Assert.True(File.Exists(cameraFile));
+                Assert.Equal(new[] { "DefaultCamera", "TargetCamera", "FreeCamera" }, game.CameraManager.CameraNameDictionary.Keys);
+                Assert.Same(game.CameraManager.CameraIdDictionary[game.ScreenManager.CurrentScreen.DefaultCameraID], game.CameraManager.CurrentCamera);
+                Assert.NotNull(game.InputManager);
+                Assert.NotNull(game.ScenarioManager);
+                Assert.True(game.IsGameLoaded);
+            }
+        }
+    }
+}
