@@ -165,9 +165,6 @@ namespace XNA_Engine_5_0_0
             {
                 Game.ConvoManager.CurrentConversationHub = Game.ConvoManager.CurrentConversation.ConversationHubs[_hubID];
             }
-
-            //Load the hub and carry on.
-            Game.ConvoManager.DoDefaultLoadOfHub();
         }
         
         

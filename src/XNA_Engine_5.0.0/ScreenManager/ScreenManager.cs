@@ -1523,7 +1523,6 @@ namespace XNA_Engine_5_0_0
                                 System.Diagnostics.Debug.WriteLine("No Entry hub defined!");
                                 game.ConvoManager.CurrentConversationHub = game.ConvoManager.CurrentConversation.ConversationHubs[0];
                             }
-                            game.ConvoManager.DoDefaultLoadOfHub();
                             
                         }
 

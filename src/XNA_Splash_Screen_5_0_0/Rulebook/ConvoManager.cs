@@ -299,7 +299,7 @@ namespace XNA_Engine_5_0_0
                     break;
 
                 case "GoToConHub": // Go to a conversation and hub in one operation
-                    int convoIndex = this.GetConvoListIdFromName(thirdValue);
+                    int convoIndex = this.GetConvoListIdFromName(secondValue);
                     this.CurrentConversation = this.ConversationData.Conversations[convoIndex];
                     int hubIndex = this.GetHubListIdFromName(thirdValue);
                     this.CurrentConversationHub = CurrentConversation.ConversationHubs[hubIndex];
@@ -504,6 +504,8 @@ namespace XNA_Engine_5_0_0
             {
                 this.LoadConvoDataAll();
                 
+                this.ConvoChangedEvent -= new ConvoChangedEventHandler(this.ConvoManager_ConvoChangedEvent);
+                this.HubChangedEvent -= new HubChangedEventHandler(this.ConvoManager_HubChangedEvent);
                 this.ConvoChangedEvent += new ConvoChangedEventHandler(this.ConvoManager_ConvoChangedEvent);
                 this.HubChangedEvent += new HubChangedEventHandler(this.ConvoManager_HubChangedEvent);
 
