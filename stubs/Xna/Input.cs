@@ -32,7 +32,8 @@ namespace Microsoft.Xna.Framework.Input
     {
         private static readonly List<Keys> down = new List<Keys>();
 
-        public static KeyboardState GetState() { lock (down) return new KeyboardState(down.ToArray()); }
+        /// <summary>The keys down, in key code order as XNA gives them.</summary>
+        public static KeyboardState GetState() { lock (down) { Keys[] keys = down.ToArray(); System.Array.Sort(keys); return new KeyboardState(keys); } }
 
         internal static void Press(System.Windows.Forms.Keys code, bool isDown)
         {

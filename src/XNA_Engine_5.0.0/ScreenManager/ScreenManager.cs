@@ -156,6 +156,8 @@ namespace XNA_Engine_5_0_0
         {
             this.game = game;
             ResetScreenManager();
+            arcKeyState = Keyboard.GetState(); // keys and buttons still down from the selection that reset the game are no new press
+            arcMseState = Mouse.GetState();
         }
         #endregion
 
@@ -217,6 +219,7 @@ namespace XNA_Engine_5_0_0
             NaturalDataPath = "Xml\\" + game.ScenarioLanguage + "\\" + game.ScenarioLocation + "\\ScreenData.xml";
             DefaultDataPath = "Xml\\Default\\" + game.ScenarioLocation + "\\ScreenData.xml";                
 
+            CleanScreenManager();
             ScreenChangedEvent += new ScreenChangedEventHandler(ScreenManager_ScreenChangedEvent);
             ItemChangedEvent += new ItemChangedEventHandler(ScreenManager_ItemChangedEvent);
             PauseChangedEvent += new PauseChangedEventHandler(ScreenManager_PauseChangedEvent);
@@ -1147,14 +1150,14 @@ namespace XNA_Engine_5_0_0
         {            
             //if there are no entries in the tab order then just skip this altogether
             if (CurrentScreen.TabOrder == null || CurrentScreen.TabOrder.Count() < 1) return;
-            if (game.ConvoManager.CurrentConversationHub.HubItems.Count() < 0) return; 
             #region Check Hidden Hub Items
             //this area deals with the hidden spoke items, if they are not visable then reduce the count of the current tab order so it only includes visable items
             //otherwise the user will be able to select an invisable interface element
             int HubHidden = 0;
+            if (game.ConvoManager.CurrentConversationHub != null)
             foreach (HubItem hItem in game.ConvoManager.CurrentConversationHub.HubItems)
             {
-                if (hItem.Item.IsVisible == true)
+                if (hItem.Item != null && hItem.Item.IsVisible == true)
                 {
                     HubHidden++;
                 }
@@ -1271,12 +1274,12 @@ namespace XNA_Engine_5_0_0
         {            
             //if there are no entries in the tab order then just skip this altogether
             if (CurrentScreen.TabOrder == null || CurrentScreen.TabOrder.Count() < 1) return;
-            if (game.ConvoManager.CurrentConversationHub.HubItems.Count() < 0) return;
             #region Check Hidden Hub Items
             int HubHidden = 0;
+            if (game.ConvoManager.CurrentConversationHub != null)
             foreach (HubItem hItem in game.ConvoManager.CurrentConversationHub.HubItems)
             {
-                if (hItem.Item.IsVisible == true)
+                if (hItem.Item != null && hItem.Item.IsVisible == true)
                 {
                     HubHidden++;
                 }

@@ -680,7 +680,7 @@ namespace XNA_Engine_5_0_0
             this.ResolutionBox.Items.AddRange(new object[] {
             "800x480",
             "800x600",
-            "1240x768",
+            "1024x768",
             "1280x720"});
             this.ResolutionBox.Location = new System.Drawing.Point(12, 41);
             this.ResolutionBox.Name = "ResolutionBox";
