@@ -299,6 +299,7 @@ namespace XNA_Engine_5_0_0
             this.YawMin.Name = "YawMin";
             this.YawMin.Size = new System.Drawing.Size(46, 20);
             this.YawMin.TabIndex = 119;
+            this.YawMin.TextChanged += new System.EventHandler(this.YawMin_TextChanged);
             // 
             // label8
             // 

@@ -141,7 +141,7 @@ namespace XNA_Engine_5_0_0
                 HE_GlobalVars.GetTextures(game, builder);
                 return builder.CurrentItem.textureB;
             }
-            set { builder.CurrentItem.textureB = value; game.builder.TextureA.SelectedItem = value; }
+            set { builder.CurrentItem.textureB = value; }
         }
         [TypeConverter(typeof(TextureToPropertyConverter))]
         [Category("Image")]
@@ -165,7 +165,7 @@ namespace XNA_Engine_5_0_0
                 HE_GlobalVars.GetTextures(game, builder);
                 return builder.CurrentItem.textureD;
             }
-            set { builder.CurrentItem.textureD = value; game.builder.TextureA.SelectedItem = value; }
+            set { builder.CurrentItem.textureD = value; }
         }
 
         private string _GoscreenName = string.Empty;

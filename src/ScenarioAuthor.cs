@@ -73,8 +73,8 @@ namespace XNA_Engine_5_0_0
         {
             if (PopulatingPropertyFields) { return; }
 
-            int iPitch = 0;
-            int.TryParse(StartPitch.Text, out iPitch);
+            float iPitch = 0;
+            float.TryParse(StartPitch.Text, out iPitch);
             Game.ScenarioManager.ScenarioData.StartPitch = iPitch;
 
             Game.ScenarioManager.SaveScenarioData();
@@ -84,8 +84,8 @@ namespace XNA_Engine_5_0_0
         {
             if (PopulatingPropertyFields) { return; }
 
-             int iYaw = 0;
-            int.TryParse(StartYaw.Text, out iYaw);
+             float iYaw = 0;
+            float.TryParse(StartYaw.Text, out iYaw);
             Game.ScenarioManager.ScenarioData.StartYaw = iYaw;
 
             Game.ScenarioManager.SaveScenarioData();
@@ -95,13 +95,13 @@ namespace XNA_Engine_5_0_0
         {
             if (PopulatingPropertyFields) { return; }
 
-            int iX = 0;
-            int iY = 0;
-            int iZ = 0;
+            float iX = 0;
+            float iY = 0;
+            float iZ = 0;
 
-            int.TryParse(StartPositionX.Text, out iX);
-            int.TryParse(StartPositionY.Text, out iY);
-            int.TryParse(StartPositionZ.Text, out iZ);
+            float.TryParse(StartPositionX.Text, out iX);
+            float.TryParse(StartPositionY.Text, out iY);
+            float.TryParse(StartPositionZ.Text, out iZ);
 
             Game.ScenarioManager.ScenarioData.StartPosition = new Microsoft.Xna.Framework.Vector3((float)iX, (float)iY, (float)iZ);
 

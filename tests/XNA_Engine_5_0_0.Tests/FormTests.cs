@@ -232,14 +232,14 @@ namespace XNA_Engine_5_0_0.Tests
             }
         }
 
-        private static OverviewAuthor OpenOverview(Game1 game)
+        internal static OverviewAuthor OpenOverview(Game1 game)
         {
             game.OpenAuthoringTools();
             TestGame.Frames(game, 2);
             return game.AuthoringTools;
         }
 
-        private static EnvironmentAuthor OpenEnvironmentAuthor(Game1 game)
+        internal static EnvironmentAuthor OpenEnvironmentAuthor(Game1 game)
         {
             OverviewAuthor overview = OpenOverview(game);
             Invoke(overview, "sceneAuthorToolStripMenuItem_Click");
@@ -247,7 +247,7 @@ namespace XNA_Engine_5_0_0.Tests
             return overview.EnviroAuthor;
         }
 
-        private static CharacterAuthor OpenCharacterAuthor(Game1 game)
+        internal static CharacterAuthor OpenCharacterAuthor(Game1 game)
         {
             OverviewAuthor overview = OpenOverview(game);
             Invoke(overview, "characterAuthorToolStripMenuItem_Click");
@@ -255,14 +255,14 @@ namespace XNA_Engine_5_0_0.Tests
             return overview.CharacterAuthor;
         }
 
-        private static ConversationHub Hub(string language, string convo, string hub)
+        internal static ConversationHub Hub(string language, string convo, string hub)
         {
             ConversationData data = DataManager.LoadPathStorage<ConversationData>("Xml\\" + language + "\\Scenario5\\CovoData.xml");
             return data.Conversations.Single(c => c.ConvoName == convo).ConversationHubs.Single(h => h.HubName == hub);
         }
 
         /// <summary>Calls a form's handler <c>method(object sender, EventArgs e)</c>, private or public.</summary>
-        private static void Invoke(object form, string method)
+        internal static void Invoke(object form, string method)
         {
             MethodInfo handler = form.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance,
                 null, new[] { typeof(object), typeof(EventArgs) }, null);
@@ -278,14 +278,14 @@ namespace XNA_Engine_5_0_0.Tests
         }
 
         /// <summary>A form's control field, private or public.</summary>
-        private static T Get<T>(object form, string field) where T : Control
+        internal static T Get<T>(object form, string field) where T : Control
         {
             FieldInfo info = form.GetType().GetField(field, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
             Assert.True(info != null, form.GetType().Name + " has no field " + field);
             return (T)info.GetValue(form);
         }
 
-        private static void Click(Game1 game, Button button)
+        internal static void Click(Game1 game, Button button)
         {
             Assert.True(button.Enabled, button.Name + " is disabled");
             button.PerformClick();

@@ -411,7 +411,7 @@ namespace XNA_Engine_5_0_0
                         CurrentCharacter.Type = CharacterType.Boss;
                         break;
                     case "Extra":
-                        CurrentCharacter.Type = CharacterType.PlayerA;
+                        CurrentCharacter.Type = CharacterType.Extra;
                         break;
                 }
                 CharManager.SaveCharacterData();

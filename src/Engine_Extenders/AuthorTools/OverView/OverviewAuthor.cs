@@ -1093,7 +1093,7 @@ namespace XNA_Engine_5_0_0
             {
                 this.ScenarioAuthor.Close();
                 this.ScenarioAuthor = null;
-                sceneAuthorToolStripMenuItem_Click(this, e);
+                scenarioBuilderToolStripMenuItem_Click(this, e);
             }
         }
 

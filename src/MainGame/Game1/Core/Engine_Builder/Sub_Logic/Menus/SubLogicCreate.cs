@@ -25,6 +25,7 @@ namespace XNA_Engine_5_0_0
 
             CurrentConvo = convo;
             CurrentHub = hub;
+            WheelLocation = wl;
 
             InitializeComponent();
         }
