@@ -345,7 +345,7 @@ namespace XNA_Engine_5_0_0
             {
                 ScreenComboBox.Items.Add(screen.Name);
             }
-            ScreenComboBox.SelectedItem = ScreenComboBox.Items[0];
+            ScreenComboBox.SelectedItem = Game.ScreenManager.CurrentScreen.Name;
         }
 
         private void UpdateCurrentScreenData()

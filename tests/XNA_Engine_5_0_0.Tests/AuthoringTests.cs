@@ -1,0 +1,277 @@
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.Xna.Framework;
+using Xunit;
+using static XNA_Engine_5_0_0.Tests.FormTests;
+using XnaKeys = Microsoft.Xna.Framework.Input.Keys;
+
+namespace XNA_Engine_5_0_0.Tests
+{
+    /// <summary>
+    /// The authoring tools opened from the game (the entry screen's Editor item opens the overview; the overview's
+    /// handlers open the rest), driven through their controls to the file they save and to what the game then shows.
+    /// </summary>
+    public class AuthoringTests
+    {
+        [Fact]
+        public void EditorItemOpensTheOverviewWhoseScreenBoxSwitchesTheGameScreenAndWhoseModeItemSetsAuthoringMode()
+        {
+            using (Game1 game = TestGame.Start())
+            {
+                TestGame.Press(game, XnaKeys.Down);
+                TestGame.Press(game, XnaKeys.Down);
+                TestGame.Press(game, XnaKeys.Down);
+                Assert.Equal("EditorButton", game.ScreenManager.SelectedItem.name);
+                TestGame.Press(game, XnaKeys.Space);
+                OverviewAuthor overview = game.AuthoringTools;
+                Assert.NotNull(overview);
+                Assert.True(game.AuthoringMode);
+
+                overview.cScreen.SelectedItem = "Options";
+                TestGame.Frames(game, 1);
+                DummyScreen options = game.ScreenManager.ScreenNameDictionary["Options"];
+                Assert.Same(options, game.ScreenManager.CurrentScreen);
+                Assert.Equal(options.DefaultCameraID, game.CameraManager.CurrentCamera.ID);
+
+                ToolStripMenuItem mode = (ToolStripMenuItem)typeof(OverviewAuthor).GetField("AuthorTrue", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(overview);
+                mode.PerformClick();
+                Assert.False(game.AuthoringMode);
+                mode.PerformClick();
+                Assert.True(game.AuthoringMode);
+            }
+        }
+
+        [Fact]
+        public void ScreenTranslationSavesAnItemsTextInTheChosenLanguageWhichTheGameThenShows()
+        {
+            using (Game1 game = TestGame.Start())
+            {
+                OverviewAuthor overview = OpenOverview(game);
+                overview.cScreen.SelectedItem = "Pause";
+                Invoke(overview, "translationToolToolStripMenuItem_Click");
+                TestGame.Frames(game, 1);
+                ScreenTranslate translate = overview.ScreenTranslationTool;
+                Assert.Equal("Pause", Get<ComboBox>(translate, "ScreenComboBox").SelectedItem); // the screen whose items it lists
+                Assert.Equal("Paused", Get<TextBox>(translate, "NaturalLangText").Text);
+
+                Get<ComboBox>(translate, "LanguageComboBox").SelectedItem = "Dutch";
+                Assert.Equal("Main Menu", Get<ComboBox>(translate, "ScreenComboBox").SelectedItem);
+                Get<ComboBox>(translate, "ScreenComboBox").SelectedItem = "Options";
+                Get<ComboBox>(translate, "ItemComboBox").SelectedItem = "BackButton";
+                Assert.Equal("Back", Get<TextBox>(translate, "DefaultLangText").Text);
+                Get<TextBox>(translate, "NaturalLangText").Text = "Terug";
+                TestGame.Frames(game, 1);
+
+                Assert.Equal("Terug", Item("Dutch", "Options", "BackButton").text);
+                Assert.Equal("Back", Item("Default", "Options", "BackButton").text);
+                Assert.Equal("Dutch", game.ScenarioLanguage);
+                Assert.Equal("Options", game.ScreenManager.CurrentScreen.Name);
+                Assert.Equal("Terug", game.ScreenManager.CurrentScreen.ItemData.Single(i => i.name == "BackButton").text);
+                game.ResetTheSystem();
+                Assert.Equal("Terug", game.ScreenManager.ScreenNameDictionary["Options"].ItemData.Single(i => i.name == "BackButton").text);
+            }
+        }
+
+        [Fact]
+        public void TextIconEditorSavesTheIconPositionAndScaleInEveryLanguageAndTheHudIconFollows()
+        {
+            using (Game1 game = TestGame.Start())
+            {
+                OverviewAuthor overview = OpenOverview(game);
+                Invoke(overview, "convoTranslationToolStripMenuItem_Click");
+                TestGame.Frames(game, 1);
+                ConvoTranslate translate = overview.ConvoTranslationTool;
+                translate.ConvoSelectBox.SelectedItem = "Intro";
+                Click(game, Get<Button>(translate, "IconButton"));
+                TextIconEditor editor = Application.OpenForms.OfType<TextIconEditor>().Single();
+
+                Get<TextBox>(editor, "PositionX").Text = "300";
+                Get<TextBox>(editor, "PositionY").Text = "60";
+                Get<TextBox>(editor, "ScaleX").Text = "0.5";
+                Get<TextBox>(editor, "ScaleY").Text = "2";
+
+                foreach (string language in game.SupportedLanguages)
+                {
+                    HubTextIcon icon = Hub(language, "Intro", "Hello").HubTextIcon;
+                    Assert.Equal(new Vector2(300, 60), icon.Position);
+                    Assert.Equal(new Vector2(0.5f, 2), icon.Scale);
+                }
+                Perform(game, "ConvoButton");
+                TestGame.Frames(game, 1);
+                ScreenItem hudIcon = game.ScreenManager.CurrentScreen.ItemData.Single(i => i.name == "HubTextIcon");
+                Assert.Equal("HUD", game.ScreenManager.CurrentScreen.Name);
+                Assert.True(hudIcon.IsVisible);
+                Assert.Equal(new Vector2(300, 60), hudIcon.Position);
+                Assert.Equal(new Vector2(0.5f, 2), hudIcon.Scale);
+            }
+        }
+
+        [Fact]
+        public void SubLogicCreateAddsScreenAndHubLogicToTheChosenSpokesWhichTheGameThenPlays()
+        {
+            using (Game1 game = TestGame.Start(folder => ClearLogic("Intro", "Hello", WheelLocation.TR, WheelLocation.BR)))
+            {
+                OverviewAuthor overview = OpenOverview(game);
+                Invoke(overview, "convoBuilderToolStripMenuItem_Click");
+                TestGame.Frames(game, 1);
+                ConvoBuilder builder = overview.ConversationBuilder;
+                builder.ConvoSelectBox.SelectedItem = "Intro";
+
+                Click(game, Get<Button>(builder, "BRAddLogic"));
+                SubLogicCreate screenLogic = Application.OpenForms.OfType<SubLogicCreate>().Single();
+                Get<ComboBox>(screenLogic, "ScreenSelectBox").SelectedItem = "Options";
+                Click(game, Get<Button>(screenLogic, "AddScreenCondition"));
+                Click(game, Get<Button>(builder, "TRAddLogic"));
+                SubLogicCreate hubLogic = Application.OpenForms.OfType<SubLogicCreate>().Single();
+                Get<ComboBox>(hubLogic, "HubSelectBox").SelectedItem = "About";
+                Click(game, Get<Button>(hubLogic, "AddHubCondition"));
+
+                Assert.Empty(Application.OpenForms.OfType<SubLogicCreate>());
+                Assert.Equal(new object[] { "GoToScreen,Options" }, Get<ListBox>(builder, "BRLogic").Items.Cast<object>());
+                foreach (string language in game.SupportedLanguages)
+                {
+                    ConversationHub hello = Hub(language, "Intro", "Hello");
+                    Assert.Equal(new[] { "GoToScreen,Options" }, Spoke(hello, WheelLocation.BR).Logic);
+                    Assert.Equal(new[] { "GoToHub,About" }, Spoke(hello, WheelLocation.TR).Logic);
+                    Assert.Equal(new[] { "GoToHub,About" }, Spoke(hello, WheelLocation.TL).Logic);
+                }
+
+                Perform(game, "ConvoButton");
+                Perform(game, "SpokeTR");
+                Assert.Equal("About", game.ConvoManager.CurrentConversationHub.HubName);
+                Perform(game, "ConvoButton");
+                Perform(game, "SpokeBR");
+                Assert.Equal("Options", game.ScreenManager.CurrentScreen.Name);
+            }
+        }
+
+        [Fact]
+        public void DisplayBuilderSavesAnItemsTextureBWithoutTouchingTheTextureAPickerAndTheHudShowsIt()
+        {
+            using (Game1 game = TestGame.Start())
+            {
+                game.ScreenManager.LoadTexture("Thought.png", "Images\\");
+                OverviewAuthor overview = OpenOverview(game);
+                Invoke(overview, "screenAuthorToolStripMenuItem_Click");
+                TestGame.Frames(game, 1);
+                Main builder = overview.ScreenAuthor;
+                builder.ScreenSelectionBox.SelectedItem = "HUD";
+                ListBox items = Get<ListBox>(builder, "ItemSelectionBox");
+                items.SelectedIndex = items.Items.IndexOf("HubTextIcon");
+
+                PropertyGrid grid = Get<PropertyGrid>(builder, "ItemPropertyGrid");
+                Edit(builder, grid, "TextureB", "Thought.png");
+
+                Assert.Equal("Default.png", builder.TextureA.SelectedItem);
+                ScreenItem saved = Item("Default", "HUD", "HubTextIcon");
+                Assert.Equal("Thought.png", saved.textureB);
+                Assert.Equal("Default.png", saved.textureA);
+                Perform(game, "ConvoButton");
+                TestGame.Frames(game, 1);
+                Assert.Equal("Thought.png", game.ScreenManager.CurrentScreen.ItemData.Single(i => i.name == "HubTextIcon").texture);
+            }
+        }
+
+        [Fact]
+        public void DialogueBuilderOpensThroughItsHandlerAndSavesTheHubTextWhichTheHudShows()
+        {
+            using (Game1 game = TestGame.Start())
+            {
+                OverviewAuthor overview = OpenOverview(game);
+                Perform(game, "ConvoButton");
+                Invoke(overview, "ConvoAuthorToolStripMenuItem_Click");
+                TestGame.Frames(game, 1);
+                DialogAuthor dialog = overview.DialogAuthor;
+                Assert.Equal("Intro", dialog.SelectConvoBox.SelectedItem);
+
+                Get<TextBox>(dialog, "MainHubText").Text = "Hi there. What now?";
+                TestGame.Frames(game, 1);
+
+                Assert.Equal("Hi there. What now?", Hub("Default", "Intro", "Hello").EntryText);
+                Assert.Equal("Hi there. What now?", game.ScreenManager.CurrentScreen.ItemData.Single(i => i.name == "TopText").text);
+            }
+        }
+
+        [Fact]
+        public void EnvironmentCameraCharacterAndScenarioBuildersEachSaveAFieldEditThatTheGameLoads()
+        {
+            using (Game1 game = TestGame.Start())
+            {
+                EnvironmentAuthor environments = OpenEnvironmentAuthor(game);
+                string modelName = environments.CurrentModel.Name;
+                Get<TextBox>(environments, "PosX").Text = "12.5";
+                OverviewAuthor overview = game.AuthoringTools;
+                Invoke(overview, "cameraAuthorToolStripMenuItem_Click");
+                TestGame.Frames(game, 1);
+                Get<TextBox>(overview.CameraAuthor, "YawMin").Text = "-30";
+                CharacterAuthor characters = OpenCharacterAuthor(game);
+                Get<ComboBox>(characters, "TypeBox").SelectedItem = "Extra";
+                Invoke(overview, "scenarioBuilderToolStripMenuItem_Click");
+                TestGame.Frames(game, 1);
+                Get<TextBox>(overview.ScenarioAuthor, "StartPitch").Text = "12.5";
+
+                EnvironmentData models = DataManager.LoadPathStorage<EnvironmentData>("Xml\\Common\\Scenario5\\ModelData.xml");
+                Assert.Equal(12.5f, models.EnviroList.Single(e => e.ID == game.EnviroManager.CurrentEnvironment.ID).EnviroModels.Single(m => m.Name == modelName).Position.X);
+                CameraData cameras = DataManager.LoadPathStorage<CameraData>("Xml\\Common\\Scenario5\\CameraData.xml");
+                Assert.Equal(-30f, cameras.CameraList.Single(c => c.ID == game.CameraManager.CurrentCamera.ID).YawMin);
+                CharacterData characterData = DataManager.LoadPathStorage<CharacterData>("Xml\\Scenario5\\CharData.xml");
+                Assert.Equal(CharacterType.Extra, characterData.Characters.Single(c => c.FullName == characters.CurrentCharacter.FullName).Type);
+                Assert.Equal(12.5f, DataManager.LoadPathStorage<ScenarioData>("Xml\\Common\\Scenario5\\ScenarioData.xml").StartPitch);
+
+                int cameraId = game.CameraManager.CurrentCamera.ID;
+                game.ResetTheSystem();
+                Assert.Equal(12.5f, game.EnviroManager.CurrentEnvironment.EnviroModels.Single(m => m.Name == modelName).Position.X);
+                Assert.Equal(-30f, game.CameraManager.CameraIdDictionary[cameraId].YawMin);
+                Assert.Equal(CharacterType.Extra, game.CharManager.CharacterData.Characters.Single(c => c.FullName == characters.CurrentCharacter.FullName).Type);
+                Assert.Equal(12.5f, game.ScenarioManager.ScenarioData.StartPitch);
+            }
+        }
+
+        /// <summary>Performs the named item of the entry screen or the HUD as the game does when it is chosen in the game window (no frame after it).</summary>
+        private static void Perform(Game1 game, string itemName)
+        {
+            ScreenItem item = game.ScreenManager.ScreenNameDictionary.Values.SelectMany(s => s.ItemData).First(i => i.name == itemName);
+            TestGame.Window(game).Activate();
+            Application.DoEvents();
+            game.ScreenManager.PerformSelection(item, game);
+        }
+
+        /// <summary>Sets a property through the grid's own descriptor, then raises the change as the grid does.</summary>
+        private static void Edit(Main builder, PropertyGrid grid, string property, object value)
+        {
+            PropertyDescriptor descriptor = TypeDescriptor.GetProperties(grid.SelectedObject)[property];
+            object old = descriptor.GetValue(grid.SelectedObject);
+            descriptor.SetValue(grid.SelectedObject, value);
+            typeof(Main).GetMethod("PropertyGrid_PropertyValueChanged", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(builder, new object[] { grid, new PropertyValueChangedEventArgs(null, old) });
+        }
+
+        private static ScreenItem Item(string language, string screen, string item)
+        {
+            ScreenData data = DataManager.LoadPathStorage<ScreenData>("Xml\\" + language + "\\Scenario5\\ScreenData.xml");
+            return data.ScreenList.Single(s => s.Name == screen).ItemData.Single(i => i.name == item);
+        }
+
+        private static HubItem Spoke(ConversationHub hub, WheelLocation wl)
+        {
+            return hub.HubItems.Single(i => i.WheelLocation == wl);
+        }
+
+        /// <summary>Empties the logic of a hub's spokes in every language's file, so that logic added to them is the first they play.</summary>
+        private static void ClearLogic(string convo, string hub, params WheelLocation[] spokes)
+        {
+            foreach (string language in new[] { "Default", "English", "Dutch", "Lithuanian", "Greek" })
+            {
+                string path = "Xml\\" + language + "\\Scenario5\\CovoData.xml";
+                ConversationData data = DataManager.LoadPathStorage<ConversationData>(path);
+                foreach (HubItem item in data.Conversations.Single(c => c.ConvoName == convo).ConversationHubs.Single(h => h.HubName == hub).HubItems)
+                {
+                    if (spokes.Contains(item.WheelLocation)) item.Logic = null;
+                }
+                DataManager.SavePathStorage(data, path);
+            }
+        }
+    }
+}
