@@ -51,6 +51,7 @@ namespace XNA_Engine_5_0_0
         {
             this.AspectRatio = this.GetAspectRatio();
             this.Projection = this.CreateProjectionMatrix();
+            this.amState = Mouse.GetState();
         }
 
         public void Rotate(float YawChange, float PitchChange)

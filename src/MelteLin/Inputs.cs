@@ -94,6 +94,8 @@ namespace XNA_Engine_5_0_0
 
                 HudUpdateCheck();
                 GamePlayUpdate(gameTime);
+                ActionLogicPollCheck(gameTime);
+                ActionInputCheck(gameTime);
 
                 //Update the OldState
                 ArchiveMouseState = CurrentMouseState;
@@ -913,7 +915,7 @@ namespace XNA_Engine_5_0_0
 
         private void FilterActionA()
         {
-            if (ActionA == null) { return; }
+            if (ActionA == null || ActionA.Count() != 18) { return; }
 
             string[] tempActionA = ActionA;
             string function = tempActionA[6];
@@ -1406,7 +1408,7 @@ namespace XNA_Engine_5_0_0
                         CollisionData cData = DoCollisionDataTest(Player, Player.Position, gameTime);
                         if (cData.Collision)
                         {
-                            Player.Position -= Vector3.Transform(Vector3.Right * (float)gameTime.ElapsedGameTime.TotalMilliseconds * Input.MoveSpeed * tCollisionBuffer, Player.RotationMatrix_Y);
+                            Player.Position += Vector3.Transform(Vector3.Right * (float)gameTime.ElapsedGameTime.TotalMilliseconds * Input.MoveSpeed * tCollisionBuffer, Player.RotationMatrix_Y);
                         }
                     }
                     if (CurrentKeyboardState.IsKeyDown(Input.StrafeRight))

@@ -285,9 +285,9 @@ namespace XNA_Engine_5_0_0
 			int reponse = -1;
 			for (int i = 0; i < Game.CameraManager.CameraIdDictionary.Count(); i++)
 			{
-				if (Game.CameraManager.CameraIdDictionary[i].Name == name)
+				if (Game.CameraManager.CameraIdDictionary.Values.ElementAt(i).Name == name)
 				{
-					reponse = i;
+					reponse = Game.CameraManager.CameraIdDictionary.Keys.ElementAt(i);
 					break;
 				}
 			}

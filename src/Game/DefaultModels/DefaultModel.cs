@@ -252,7 +252,7 @@ namespace XNA_Engine_5_0_0
             buildBoundingObjects();
             storeEffects();
             this.Active = false;
-            isOrientatedBox = true;
+            isOrientatedBox = Model.Tag != null;
             
         }
 
@@ -553,7 +553,7 @@ namespace XNA_Engine_5_0_0
 
             Matrix scale = ScalarMatrix;
 
-              Matrix temp = scale * RotationMatrix_X * RotationMatrix_Y * RotationMatrix_Z * PositionMatrix;
+              World = scale * RotationMatrix_X * RotationMatrix_Y * RotationMatrix_Z * PositionMatrix;
         }
 
 
