@@ -20,7 +20,7 @@ namespace System.Speech.Synthesis
         public Prompt Prompt { get; private set; }
     }
 
-    public sealed class SpeechSynthesizer : IDisposable
+    public sealed class SpeechSynthesizer
     {
         private readonly List<Prompt> queue = new List<Prompt>();
         private readonly SynchronizationContext context = SynchronizationContext.Current;
@@ -60,7 +60,5 @@ namespace System.Speech.Synthesis
             if (context != null) context.Post(callback, null);
             else ThreadPool.QueueUserWorkItem(delegate { callback(null); });
         }
-
-        public void Dispose() { SpeakAsyncCancelAll(); }
     }
 }

@@ -26,7 +26,6 @@ namespace Microsoft.Xna.Framework
         internal readonly Form Form;
         internal GameWindow(Form form) { Form = form; }
         public IntPtr Handle { get { return Form.Handle; } }
-        public string Title { get { return Form.Text; } set { Form.Text = value; } }
     }
 
     /// <summary>The game window: keys pressed here are the keyboard state; its background shows the last Clear colour.</summary>

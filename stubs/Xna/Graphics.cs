@@ -27,7 +27,6 @@ namespace Microsoft.Xna.Framework.Graphics
     public class BlendState { public static readonly BlendState AlphaBlend = new BlendState(); }
     public class DepthStencilState { public static readonly DepthStencilState Default = new DepthStencilState(); }
     public class SamplerState { public static readonly SamplerState LinearWrap = new SamplerState(); }
-    public class RasterizerState { public static readonly RasterizerState CullNone = new RasterizerState(); }
 
     public class SamplerStateCollection
     {
@@ -35,8 +34,8 @@ namespace Microsoft.Xna.Framework.Graphics
         public SamplerState this[int index] { get { return states[index]; } set { states[index] = value; } }
     }
 
-    public enum PrimitiveType { TriangleList, TriangleStrip, LineList, LineStrip }
-    public enum SpriteEffects { None, FlipHorizontally, FlipVertically }
+    public enum PrimitiveType { LineList }
+    public enum SpriteEffects { None }
 
     public struct VertexPositionColor
     {
@@ -51,7 +50,6 @@ namespace Microsoft.Xna.Framework.Graphics
         public Viewport Viewport { get; set; }
         public BlendState BlendState { get; set; }
         public DepthStencilState DepthStencilState { get; set; }
-        public RasterizerState RasterizerState { get; set; }
         public readonly SamplerStateCollection SamplerStates = new SamplerStateCollection();
         /// <summary>The colour of the last Clear; the game window shows it as its background.</summary>
         public Color ClearColor { get; private set; }
@@ -83,9 +81,8 @@ namespace Microsoft.Xna.Framework.Graphics
         public float Alpha { get; set; }
         public bool TextureEnabled { get; set; }
         public bool VertexColorEnabled { get; set; }
-        public bool LightingEnabled { get; set; }
         public Texture2D Texture { get; set; }
-        public void EnableDefaultLighting() { LightingEnabled = true; }
+        public void EnableDefaultLighting() { }
         public EffectTechnique CurrentTechnique { get { return technique; } }
         private readonly EffectTechnique technique = new EffectTechnique();
     }
@@ -118,7 +115,7 @@ namespace Microsoft.Xna.Framework.Graphics
 
     public class SpriteFont
     {
-        public int LineSpacing { get { return 16; } }
+        private const int LineSpacing = 16;
         /// <summary>A size from the text: 8 units a character of the longest line, LineSpacing a line.</summary>
         public Vector2 MeasureString(string text)
         {
@@ -131,8 +128,7 @@ namespace Microsoft.Xna.Framework.Graphics
 
     public class SpriteBatch
     {
-        public SpriteBatch(GraphicsDevice graphicsDevice) { GraphicsDevice = graphicsDevice; }
-        public GraphicsDevice GraphicsDevice { get; private set; }
+        public SpriteBatch(GraphicsDevice graphicsDevice) { }
         public void Begin() { }
         public void End() { }
         public void Draw(Texture2D texture, Rectangle destinationRectangle, Color color) { }
