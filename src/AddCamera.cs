@@ -25,17 +25,8 @@ namespace XNA_Engine_5_0_0
 
         private void SetCameraID()
         {
-            int freeId = -1;
-            List<int> ids = Game.CameraManager.CameraIdDictionary.Keys.ToList();
-            for (int i = 0; i < ids.Count(); i++)
-            {
-                if (!ids.Contains(i))
-                {
-                    freeId = i;
-                    break;
-                }
-            }
-            if (freeId == -1) freeId = ids.Count();
+            int freeId = 0;
+            while (Game.CameraManager.CameraIdDictionary.ContainsKey(freeId)) freeId++;
             CameraId.Text = freeId.ToString();
         }
 

@@ -27,21 +27,8 @@ namespace XNA_Engine_5_0_0
 
         private int GetEnviroIdNumber()
         {
-            var id = -1;
-
-            for (int i = 0; i < EnviroManager.EnviroIdDictionary.Keys.Count(); i++)
-            {
-                if (!EnviroManager.EnviroIdDictionary.Keys.Contains(i))
-                {
-                    id = i;
-                    break;
-                }
-            }
-
-            if (id == -1)
-            {
-                id = EnviroManager.EnviroIdDictionary.Keys.Count();
-            }
+            var id = 0;
+            while (EnviroManager.EnviroIdDictionary.ContainsKey(id)) id++;
 
             EnviroIdNumber = id;
             return EnviroIdNumber;

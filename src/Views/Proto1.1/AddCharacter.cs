@@ -26,21 +26,8 @@ namespace XNA_Engine_5_0_0
 
         private void SetCharacterID()
         {
-            int freeId = -1;
-            List<int> ids = new List<int>();
-            foreach (CharacterItem character in Game.CharManager.CharacterData.Characters)
-            {
-                ids.Add(character.ID);
-            }
-            for (int i = 0; i < ids.Count(); i++)
-            {
-                if (!ids.Contains(i))
-                {
-                    freeId = i;
-                    break;
-                }
-            }
-            if (freeId == -1) freeId = ids.Count();
+            int freeId = 0;
+            while (Game.CharManager.CharacterData.Characters.Any(x => x.ID == freeId)) freeId++;
             CharacterId.Text = freeId.ToString();
         }
 
