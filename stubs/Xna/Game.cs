@@ -180,6 +180,7 @@ namespace Microsoft.Xna.Framework
             {
                 form.FormBorderStyle = FormBorderStyle.None;
                 form.WindowState = FormWindowState.Maximized;
+                form.Bounds = Screen.FromControl(form).Bounds; // no window manager maximises it under Xvfb
             }
             else
             {

@@ -12,7 +12,7 @@ namespace Microsoft.Xna.Framework.Input
         Left = 37, Up = 38, Right = 39, Down = 40, Delete = 46,
         D0 = 48, D1, D2, D3, D4, D5, D6, D7, D8, D9,
         A = 65, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z,
-        LeftShift = 160, RightShift = 161, LeftControl = 162, RightControl = 163, LeftAlt = 164, RightAlt = 165
+        LeftShift = 160, RightShift = 161, LeftControl = 162, RightControl = 163, LeftAlt = 164, RightAlt = 165, OemPeriod = 190
     }
 
     public enum ButtonState { Released, Pressed }

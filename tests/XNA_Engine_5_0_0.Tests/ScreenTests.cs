@@ -79,7 +79,7 @@ namespace XNA_Engine_5_0_0.Tests
         }
 
         [Fact]
-        public void EscapeShowsThePauseScreenAndEscapeOrBackReturnsToTheScreenBefore()
+        public void EscapeShowsThePauseScreenAndEscapeOrBackReturnsToTheScreenBeforeWhichKeepsItsOwnBack()
         {
             using (Game1 game = Start())
             {
@@ -98,6 +98,9 @@ namespace XNA_Engine_5_0_0.Tests
                 Choose(game);
                 Assert.Same(options, screens.CurrentScreen);
                 Assert.False(game.IsPaused);
+
+                Choose(game, Keys.Up); // Options' Back item goes where it went before the pauses
+                Assert.Same(screens.EntryScreen, screens.CurrentScreen);
             }
         }
 
@@ -174,6 +177,8 @@ namespace XNA_Engine_5_0_0.Tests
                 Choose(game, Keys.Down);
                 Assert.Equal(FormBorderStyle.None, window.FormBorderStyle);
                 Assert.True(Saved().IsFullScreen);
+                Park(game); // the window now fills the screen: the cursor back over the game lets the Space go
+                TestGame.Frames(game, 1);
                 Choose(game);
                 Assert.Equal(FormBorderStyle.Sizable, window.FormBorderStyle);
                 Assert.False(Saved().IsFullScreen);
@@ -204,7 +209,7 @@ namespace XNA_Engine_5_0_0.Tests
         }
 
         [Fact]
-        public void TypedLettersAndDigitsGoIntoTheSelectedInputItem()
+        public void TypedLettersDigitsAndPeriodGoIntoTheSelectedInputItem()
         {
             using (Game1 game = Start())
             {
@@ -217,7 +222,8 @@ namespace XNA_Engine_5_0_0.Tests
                 TestGame.Press(game, Keys.H, Keys.LeftShift);
                 TestGame.Press(game, Keys.I);
                 TestGame.Press(game, Keys.D7);
-                Assert.Equal("Hi7", input.text);
+                TestGame.Press(game, Keys.OemPeriod);
+                Assert.Equal("Hi7.", input.text);
             }
         }
 

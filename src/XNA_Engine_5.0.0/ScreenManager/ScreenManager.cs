@@ -110,6 +110,7 @@ namespace XNA_Engine_5_0_0
         }
 
         private DummyScreen _PreviousScreen;
+        private DummyScreen _PreviousBeforePause; // a pause and its resume leave PreviousScreen as it was
         public DummyScreen PreviousScreen
         {
             get { return _PreviousScreen; }
@@ -352,6 +353,7 @@ namespace XNA_Engine_5_0_0
                     {
                         if (screen.Name == ScreenData.PauseScreen.Name)
                         {
+                            _PreviousBeforePause = PreviousScreen;
                             CurrentScreen = screen;
                         }
                     }
@@ -373,6 +375,7 @@ namespace XNA_Engine_5_0_0
                             if (screen.Name == PreviousScreen.Name)
                             {
                                 CurrentScreen = screen;
+                                PreviousScreen = _PreviousBeforePause;
                                 ResumeGamePlay(CurrentScreen);
                                 return;
                             }
