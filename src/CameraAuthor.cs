@@ -805,8 +805,8 @@ namespace XNA_Engine_5_0_0
             if (CameraName.Text != "")
             {
                 CurrentCamera.Name = CameraName.Text;
-                CameraManager.CurrentCamera.Name = CameraName.Text;
                 CameraManager.CameraIdDictionary[CurrentCamera.ID].Name = CameraName.Text;
+                CameraManager.ResetCameraData(); // saves the new name and rebuilds the name dictionary
 
                 PopulatePropertyFields();
             }
@@ -976,7 +976,6 @@ namespace XNA_Engine_5_0_0
             CameraManager.CameraIdDictionary[id].CreateProjectionMatrix();
             CameraManager.CameraIdDictionary[id].CreateViewMatrix();
             CameraManager.ResetCameraData();
-            PopulatePropertyFields();
         }
 
         private void CameraYaw_TextChanged(object sender, EventArgs e)

@@ -1173,7 +1173,7 @@ namespace XNA_Engine_5_0_0
 
         private void PerformAction(int id)
         {
-            FilterActionA();
+            if (id == 0) { FilterActionA(); } // the long Action A rule runs on Action A's key only
             FilterAutoAction();
             string function = string.Empty;
             string outA = string.Empty;

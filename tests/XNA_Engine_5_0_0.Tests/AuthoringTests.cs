@@ -109,41 +109,40 @@ namespace XNA_Engine_5_0_0.Tests
         }
 
         [Fact]
-        public void SubLogicCreateAddsScreenAndHubLogicToTheChosenSpokesWhichTheGameThenPlays()
+        public void SubLogicCreateAddsScreenAndHubLogicToTheChosenSpokeWhichTheGameThenPlays()
         {
-            using (Game1 game = TestGame.Start(folder => ClearLogic("Intro", "Hello", WheelLocation.TR, WheelLocation.BR)))
+            using (Game1 game = TestGame.Start())
             {
                 OverviewAuthor overview = OpenOverview(game);
                 Invoke(overview, "convoBuilderToolStripMenuItem_Click");
                 TestGame.Frames(game, 1);
                 ConvoBuilder builder = overview.ConversationBuilder;
                 builder.ConvoSelectBox.SelectedItem = "Intro";
+                Assert.Empty(Get<ListBox>(builder, "BLLogic").Items); // the shipped spoke without logic
 
-                Click(game, Get<Button>(builder, "BRAddLogic"));
-                SubLogicCreate screenLogic = Application.OpenForms.OfType<SubLogicCreate>().Single();
-                Get<ComboBox>(screenLogic, "ScreenSelectBox").SelectedItem = "Options";
-                Click(game, Get<Button>(screenLogic, "AddScreenCondition"));
-                Click(game, Get<Button>(builder, "TRAddLogic"));
+                Click(game, Get<Button>(builder, "BLAddLogic"));
                 SubLogicCreate hubLogic = Application.OpenForms.OfType<SubLogicCreate>().Single();
                 Get<ComboBox>(hubLogic, "HubSelectBox").SelectedItem = "About";
                 Click(game, Get<Button>(hubLogic, "AddHubCondition"));
+                Click(game, Get<Button>(builder, "BLAddLogic"));
+                SubLogicCreate screenLogic = Application.OpenForms.OfType<SubLogicCreate>().Single();
+                Get<ComboBox>(screenLogic, "ScreenSelectBox").SelectedItem = "Options";
+                Click(game, Get<Button>(screenLogic, "AddScreenCondition"));
 
                 Assert.Empty(Application.OpenForms.OfType<SubLogicCreate>());
-                Assert.Equal(new object[] { "GoToScreen,Options" }, Get<ListBox>(builder, "BRLogic").Items.Cast<object>());
+                string[] added = { "GoToHub,About", "GoToScreen,Options" };
+                Assert.Equal(added, Get<ListBox>(builder, "BLLogic").Items.Cast<object>());
                 foreach (string language in game.SupportedLanguages)
                 {
                     ConversationHub hello = Hub(language, "Intro", "Hello");
-                    Assert.Equal(new[] { "GoToScreen,Options" }, Spoke(hello, WheelLocation.BR).Logic);
-                    Assert.Equal(new[] { "GoToHub,About" }, Spoke(hello, WheelLocation.TR).Logic);
+                    Assert.Equal(added, Spoke(hello, WheelLocation.BL).Logic);
                     Assert.Equal(new[] { "GoToHub,About" }, Spoke(hello, WheelLocation.TL).Logic);
                 }
 
                 Perform(game, "ConvoButton");
-                Perform(game, "SpokeTR");
+                Perform(game, "SpokeBL"); // a spoke plays its first navigation
                 Assert.Equal("About", game.ConvoManager.CurrentConversationHub.HubName);
-                Perform(game, "ConvoButton");
-                Perform(game, "SpokeBR");
-                Assert.Equal("Options", game.ScreenManager.CurrentScreen.Name);
+                Assert.Equal("HUD", game.ScreenManager.CurrentScreen.Name);
             }
         }
 
@@ -195,7 +194,7 @@ namespace XNA_Engine_5_0_0.Tests
         }
 
         [Fact]
-        public void EnvironmentCameraCharacterAndScenarioBuildersEachSaveAFieldEditThatTheGameLoads()
+        public void EnvironmentCameraCharacterAndScenarioBuildersEachSaveFieldEditsThatTheGameLoads()
         {
             using (Game1 game = TestGame.Start())
             {
@@ -205,7 +204,16 @@ namespace XNA_Engine_5_0_0.Tests
                 OverviewAuthor overview = game.AuthoringTools;
                 Invoke(overview, "cameraAuthorToolStripMenuItem_Click");
                 TestGame.Frames(game, 1);
-                Get<TextBox>(overview.CameraAuthor, "YawMin").Text = "-30";
+                CameraAuthor cameraAuthor = overview.CameraAuthor;
+                int cameraId = game.CameraManager.CurrentCamera.ID;
+                Get<TextBox>(cameraAuthor, "YawMin").Text = "-30";
+                TextBox fieldOfView = Get<TextBox>(cameraAuthor, "FieldOfView");
+                fieldOfView.Text = "6";
+                fieldOfView.Text = "60"; // typed a key at a time
+                Assert.Equal("60", fieldOfView.Text);
+                Get<ComboBox>(cameraAuthor, "CameraSelect").SelectedItem = "BrateVel3";
+                Get<TextBox>(cameraAuthor, "CameraName").Text = "BrateVel4";
+                Get<TextBox>(cameraAuthor, "PosX").Text = "7";
                 CharacterAuthor characters = OpenCharacterAuthor(game);
                 Get<ComboBox>(characters, "TypeBox").SelectedItem = "Extra";
                 Invoke(overview, "scenarioBuilderToolStripMenuItem_Click");
@@ -215,12 +223,14 @@ namespace XNA_Engine_5_0_0.Tests
                 EnvironmentData models = DataManager.LoadPathStorage<EnvironmentData>("Xml\\Common\\Scenario5\\ModelData.xml");
                 Assert.Equal(12.5f, models.EnviroList.Single(e => e.ID == game.EnviroManager.CurrentEnvironment.ID).EnviroModels.Single(m => m.Name == modelName).Position.X);
                 CameraData cameras = DataManager.LoadPathStorage<CameraData>("Xml\\Common\\Scenario5\\CameraData.xml");
-                Assert.Equal(-30f, cameras.CameraList.Single(c => c.ID == game.CameraManager.CurrentCamera.ID).YawMin);
+                Assert.Equal(-30f, cameras.CameraList.Single(c => c.ID == cameraId).YawMin);
+                Assert.Equal(60f, cameras.CameraList.Single(c => c.ID == cameraId).FieldOfView);
+                Assert.Equal(7f, cameras.CameraList.Single(c => c.Name == "BrateVel4").Position.X);
+                Assert.DoesNotContain(cameras.CameraList, c => c.Name == "BrateVel3");
                 CharacterData characterData = DataManager.LoadPathStorage<CharacterData>("Xml\\Scenario5\\CharData.xml");
                 Assert.Equal(CharacterType.Extra, characterData.Characters.Single(c => c.FullName == characters.CurrentCharacter.FullName).Type);
                 Assert.Equal(12.5f, DataManager.LoadPathStorage<ScenarioData>("Xml\\Common\\Scenario5\\ScenarioData.xml").StartPitch);
 
-                int cameraId = game.CameraManager.CurrentCamera.ID;
                 game.ResetTheSystem();
                 Assert.Equal(12.5f, game.EnviroManager.CurrentEnvironment.EnviroModels.Single(m => m.Name == modelName).Position.X);
                 Assert.Equal(-30f, game.CameraManager.CameraIdDictionary[cameraId].YawMin);
@@ -257,21 +267,6 @@ namespace XNA_Engine_5_0_0.Tests
         private static HubItem Spoke(ConversationHub hub, WheelLocation wl)
         {
             return hub.HubItems.Single(i => i.WheelLocation == wl);
-        }
-
-        /// <summary>Empties the logic of a hub's spokes in every language's file, so that logic added to them is the first they play.</summary>
-        private static void ClearLogic(string convo, string hub, params WheelLocation[] spokes)
-        {
-            foreach (string language in new[] { "Default", "English", "Dutch", "Lithuanian", "Greek" })
-            {
-                string path = "Xml\\" + language + "\\Scenario5\\CovoData.xml";
-                ConversationData data = DataManager.LoadPathStorage<ConversationData>(path);
-                foreach (HubItem item in data.Conversations.Single(c => c.ConvoName == convo).ConversationHubs.Single(h => h.HubName == hub).HubItems)
-                {
-                    if (spokes.Contains(item.WheelLocation)) item.Logic = null;
-                }
-                DataManager.SavePathStorage(data, path);
-            }
         }
     }
 }

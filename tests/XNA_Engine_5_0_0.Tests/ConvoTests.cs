@@ -59,7 +59,7 @@ namespace XNA_Engine_5_0_0.Tests
                 Assert.Equal("HUD", game.ScreenManager.CurrentScreen.Name);
                 Assert.Equal("Intro/Hello", Hub(game));
                 Assert.Equal(Hello, Item(game, "TopText").text);
-                Assert.Equal(new[] { "SpokeTL:Tell me more", "SpokeTR:Start the test", "SpokeBR:Walk around" },
+                Assert.Equal(new[] { "SpokeTL:Tell me more", "SpokeBL:Settings", "SpokeTR:Start the test", "SpokeBR:Walk around" },
                     game.ScreenManager.CurrentScreen.ItemData.Where(i => i.IsVisible && i.type == ElementType.Button).Select(i => i.name + ":" + i.text));
 
                 Choose(game, "SpokeTL");

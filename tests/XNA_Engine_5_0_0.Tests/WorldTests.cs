@@ -194,7 +194,7 @@ namespace XNA_Engine_5_0_0.Tests
         }
 
         [Fact]
-        public void ZRunsTheDesksShippedRuleOnlyWithinItsDistanceOfThePlayer()
+        public void ZAloneRunsTheDesksShippedRuleAndOnlyWithinItsDistanceOfThePlayer()
         {
             using (Game1 game = NewGame())
             {
@@ -204,6 +204,8 @@ namespace XNA_Engine_5_0_0.Tests
                 Assert.Equal("GamePlay", game.ScreenManager.CurrentScreen.Name);
 
                 game.InputManager.Player.Position = new Vector3(0, 0, 200);
+                TestGame.Press(game, XnaKeys.X); // the desk's rule is Action A's: another action key leaves it
+                Assert.Equal("GamePlay", game.ScreenManager.CurrentScreen.Name);
                 TestGame.Press(game, XnaKeys.Z);
                 Assert.Equal("HUD", game.ScreenManager.CurrentScreen.Name);
                 Assert.Equal("IT.10", game.ConvoManager.CurrentConversation.ConvoName);
