@@ -82,6 +82,7 @@ namespace XNA_Engine_5_0_0
             catch (Exception e)
             {
                 Debug.WriteLine(e.Message.ToString());
+                if (File.Exists(DataFileName.Replace('\\', Path.DirectorySeparatorChar))) throw;
                 GenerateDefaultEnvironmentData();
                 Debug.WriteLine("Generated Default Environment");
             }

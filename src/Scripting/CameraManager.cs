@@ -57,6 +57,7 @@ namespace XNA_Engine_5_0_0
 		public void InitialiseCameras()
 		{
 			Loading = true;
+			CameraChangedEvent -= CameraManager_CameraChangedEvent;
 			CameraChangedEvent += CameraManager_CameraChangedEvent;
 
             LoadCameraData();
@@ -152,7 +153,7 @@ namespace XNA_Engine_5_0_0
 					camera.CameraType = dummyCamera.CameraType;
 					//add to dictionaries
 					CameraIdDictionary.Add(dummyCamera.ID, camera);
-					CameraNameDictionary.Add(dummyCamera.Name, camera);
+					CameraNameDictionary[dummyCamera.Name] = camera;
                     camera.InitialiseCamera();
                     CameraIdDictionary[dummyCamera.ID].InitialiseCamera();
 				}
@@ -160,11 +161,13 @@ namespace XNA_Engine_5_0_0
 
 				if (!Loading)
 				{
+					if (!CameraIdDictionary.ContainsKey(Game.ScreenManager.CurrentScreen.DefaultCameraID)) Game.ScreenManager.CurrentScreen.DefaultCameraID = 0;
                     CurrentCamera = CameraIdDictionary[Game.ScreenManager.CurrentScreen.DefaultCameraID];
 				}
 			}
 			catch(Exception)
 			{
+				if (System.IO.File.Exists(DataFileName)) throw;
 				GenerateDefaultCameraData();
 				Debug.WriteLine("Generated Default Camera");
 			}

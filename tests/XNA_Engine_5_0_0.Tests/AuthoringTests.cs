@@ -231,6 +231,15 @@ namespace XNA_Engine_5_0_0.Tests
                 Assert.Equal(CharacterType.Extra, characterData.Characters.Single(c => c.FullName == characters.CurrentCharacter.FullName).Type);
                 Assert.Equal(12.5f, DataManager.LoadPathStorage<ScenarioData>("Xml\\Common\\Scenario5\\ScenarioData.xml").StartPitch);
 
+                // a camera renamed to another's name, then the current screen's camera removed: the rest stay saved, camera 0 takes over
+                Get<TextBox>(cameraAuthor, "CameraName").Text = "BrateVel1";
+                game.ScreenManager.CurrentScreen = game.ScreenManager.ScreenNameDictionary["Options"];
+                Get<ComboBox>(cameraAuthor, "CameraSelect").SelectedItem = "BrateVel2";
+                Invoke(cameraAuthor, "RemoveCamera_Click");
+                cameras = DataManager.LoadPathStorage<CameraData>("Xml\\Common\\Scenario5\\CameraData.xml");
+                Assert.Equal(new[] { 0, 1, 2, 4, 5, 6, 7 }, cameras.CameraList.Select(c => c.ID));
+                Assert.Equal(0, game.CameraManager.CurrentCamera.ID);
+
                 game.ResetTheSystem();
                 Assert.Equal(12.5f, game.EnviroManager.CurrentEnvironment.EnviroModels.Single(m => m.Name == modelName).Position.X);
                 Assert.Equal(-30f, game.CameraManager.CameraIdDictionary[cameraId].YawMin);

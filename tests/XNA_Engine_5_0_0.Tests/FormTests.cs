@@ -193,6 +193,9 @@ namespace XNA_Engine_5_0_0.Tests
             using (Game1 game = TestGame.Start())
             {
                 CharacterAuthor characters = OpenCharacterAuthor(game);
+                Get<ComboBox>(characters, "NameTitleBox").SelectedItem = "Miss"; // now two characters named MissAnnaAdviser
+                Get<TextBox>(characters, "NameFirstBox").Text = "Anna";
+                Get<TextBox>(characters, "SurnameBox").Text = "Adviser";
                 Invoke(characters, "characterToolStripMenuItem_Click");
                 AddCharacter add = characters.AddCharDialog;
                 TestGame.Frames(game, 1);

@@ -19,6 +19,13 @@ namespace XNA_Engine_5_0_0.Tests
                 Assert.True(game.IsGameLoaded);
                 Assert.Equal("Default", game.ScenarioLanguage);
                 Assert.Single(Directory.GetFiles(TestGame.Folder, "PauseAppSettings.xml", SearchOption.AllDirectories));
+
+                // a model file that does not load (two environments of one name) is kept, not replaced by the default scene
+                string modelFile = Path.Combine("Xml", "Common", "Scenario5", "ModelData.xml");
+                File.WriteAllText(modelFile, File.ReadAllText(modelFile).Replace("</EnviroList>", "<DummyEnvironment><Name>Office</Name><ID>1</ID></DummyEnvironment></EnviroList>"));
+                string written = File.ReadAllText(modelFile);
+                Assert.ThrowsAny<System.ArgumentException>(() => game.EnviroManager.LoadEnvironmentData());
+                Assert.Equal(written, File.ReadAllText(modelFile));
             }
         }
 

@@ -65,7 +65,7 @@ namespace XNA_Engine_5_0_0
                 foreach (CharacterItem Char in CharacterData.Characters)
                 {
                     CharacterIdDictionary.Add(Char.ID, Char);
-                    CharacterNameDictionary.Add(Char.FullName, Char);
+                    CharacterNameDictionary[Char.FullName] = Char;
                 }
                 Debug.WriteLine("Character data loaded");
             }
