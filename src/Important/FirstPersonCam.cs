@@ -107,8 +107,9 @@ namespace XNA_Engine_5_0_0
                 Vector3 vector4 = Vector3.Transform(Vector3.Up, matrix1);
                 View = Matrix.CreateLookAt(Position, Target, vector4);
 			}
-			catch
+			catch (System.Exception e)
 			{
+				Debug.WriteLine("First person camera error: " + e.Message);
 			}
 			this.amState = this.mState;
             this.akState = this.kState;

@@ -314,9 +314,9 @@ namespace XNA_Engine_5_0_0
             //set up the far field value
             Vector3 farSource = new Vector3(MousePosition,1.0f);
 
-            Vector3 nearPoint = GraphicsDevice.Viewport.Unproject(nearSource, projectionMatrix, viewMatrix, Matrix.Identity);
+            Vector3 nearPoint = Game.GraphicsDevice.Viewport.Unproject(nearSource, projectionMatrix, viewMatrix, Matrix.Identity);
 
-            Vector3 farPoint = GraphicsDevice.Viewport.Unproject(farSource, projectionMatrix, viewMatrix, Matrix.Identity);
+            Vector3 farPoint = Game.GraphicsDevice.Viewport.Unproject(farSource, projectionMatrix, viewMatrix, Matrix.Identity);
 
 
             Vector3 direction = farPoint - nearPoint;
@@ -371,6 +371,7 @@ namespace XNA_Engine_5_0_0
 
         public override void Update(GameTime gameTime)
         {
+            base.Update(gameTime);
             Vector3 lookat = Target - Position;
 
             Vector3 up = Vector3.Cross(lookat, Vector3.Up);
@@ -378,7 +379,6 @@ namespace XNA_Engine_5_0_0
             Vector3 newUp = Vector3.Cross(up, lookat);
 
             View = Matrix.CreateLookAt(Position, Target, newUp);
-            base.Update(gameTime);
         }
 
     }

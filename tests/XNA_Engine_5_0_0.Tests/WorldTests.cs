@@ -290,6 +290,15 @@ namespace XNA_Engine_5_0_0.Tests
                 }
                 // behind the player the first-person camera turned to face +X
                 AssertNear(game.InputManager.Player.Position + new Vector3(-100, 0, 0), camera("FollowCamera").Position);
+
+                // an orbit camera made with only a position and what it orbits looks at it, and gives a cursor ray
+                OrbitCamera orbit = new OrbitCamera(game, new Vector3(400, 300, 400), Vector3.Zero);
+                orbit.InitialiseCamera();
+                orbit.Update(new GameTime());
+                orbit.MousePosition = new Vector2(game.GraphicsDevice.Viewport.Width / 2, game.GraphicsDevice.Viewport.Height / 2);
+                AssertNear(Vector3.Normalize(new Vector3(-400, -300, -400)), Look(orbit));
+                AssertNear(Vector3.Normalize(new Vector3(-3, 8, -3)), new Vector3(orbit.View.M12, orbit.View.M22, orbit.View.M32));
+                AssertNear(Look(orbit), orbit.CalculateCursorRay(orbit.Projection, orbit.View).Direction);
             }
         }
     }

@@ -179,7 +179,7 @@ namespace XNA_Engine_5_0_0
         {
             this.Game = Game;
             Manager = Game.EnviroManager;
-            InitialiseModel();
+            if (Model != null) InitialiseModel();
             this.debugBox = true;
             this.debugSphere = true;
         }
@@ -398,6 +398,7 @@ namespace XNA_Engine_5_0_0
                         var mm = (DefaultModel)envmodels;
                         if (mm.Name != this.Name)
                         {
+                            mm.sphereCollisionColor = Color.Red;
                             foreach (var ssphere in this.SphereBounds.Values)
                             {
                                 foreach (var dsphere in mm.SphereBounds.Values)
@@ -408,10 +409,6 @@ namespace XNA_Engine_5_0_0
                                         Hit = true;
                                         mm.sphereCollisionColor = Color.Yellow;
                                         
-                                    }
-                                    else
-                                    {
-                                        mm.sphereCollisionColor = Color.Red;
                                     }
                                 }
                             }
@@ -431,7 +428,7 @@ namespace XNA_Engine_5_0_0
                         var mm = (DefaultModel)envmodels;
                         if (mm.Name != this.Name)
                         {
-
+                            mm.boxCollisionColor = Color.Red;
                             foreach (var ssphere in this.SphereBounds)
                             {
                                 foreach (var dsphere in mm.OOBBoxBounds)
@@ -440,10 +437,6 @@ namespace XNA_Engine_5_0_0
                                     if (dsphere.Value.Intersects(ref a))
                                     {
                                         mm.boxCollisionColor = Color.Yellow;
-                                    }
-                                    else
-                                    {
-                                        mm.boxCollisionColor = Color.Red;
                                     }
                                 }
                             }
@@ -476,7 +469,7 @@ namespace XNA_Engine_5_0_0
                         LogicDistancePoll(rules);                      
                         continue;
                     case "Event1":
-                        if (rules[1] == "Distance") LogicDistancePoll(rules);
+                        if (rules.Length > 1 && rules[1] == "Distance") LogicDistancePoll(rules);
                         break;
                 }
 

@@ -41,13 +41,11 @@ namespace XNA_Engine_5_0_0
                     
                     if (mBox.Intersects(ref pBox))
                     {
-                        colided = true;
-
                         Ray ground = new Ray(pBox.Center, new Vector3(0, -1, 0));
                         Nullable<float> value = mBox.Intersects(ref ground);
-                        if (value.HasValue)
+                        if (!value.HasValue)
                         {
-                            colided = false;
+                            colided = true;
                         }
 
                         if (colided == true)
