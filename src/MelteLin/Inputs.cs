@@ -719,6 +719,10 @@ namespace XNA_Engine_5_0_0
 
             string prevTrigger = logic[2];
             int id = Game.EnviroManager.GetEnviroModelListIdByName(logic[3]);
+            if (id == -1)
+            {
+                return false;
+            }
             DefaultModel condModel = Game.EnviroManager.CurrentEnvironment.EnviroModels[id];
             string condition = logic[4];
             int condDist = int.Parse(logic[5]);
@@ -1285,6 +1289,7 @@ namespace XNA_Engine_5_0_0
         {
             System.Diagnostics.Debug.WriteLine("Activating model: " + outA);
             int id = Game.EnviroManager.GetEnviroModelListIdByName(outA);
+            if (id == -1) { return; }
             Game.EnviroManager.CurrentEnvironment.EnviroModels[id].Active = true;
         }
 
@@ -1306,10 +1311,12 @@ namespace XNA_Engine_5_0_0
             {
                 Game.ConvoManager.CurrentConversation = Game.ConvoManager.ConversationData.Conversations[convoID];
             }
+            if (Game.ConvoManager.CurrentConversation == null) { return; }
 
             if (outB != string.Empty)
             {
                 hubID = Game.ConvoManager.GetHubIdFromHubName(outB);
+                if (hubID == -1) { hubID = 0; } // a hub not in the conversation: load its default, as for an out of date entry hub
             }
             else
             {
@@ -1354,6 +1361,7 @@ namespace XNA_Engine_5_0_0
                 Player.RotationMatrix_Y = Matrix.CreateRotationY(MathHelper.ToRadians(Player.Rotation.Y));
                 Player.UpdateModel(gameTime, Game);
             }
+            if (Player == null) { return; }
 
             //Upstairs Code here
 
@@ -1680,7 +1688,7 @@ namespace XNA_Engine_5_0_0
             vertex3 = vertex2 = vertex1 = Vector3.Zero;
 
             // The ray must be transformed into model's local space.
-            Matrix inverseTransform = modelTransform;
+            Matrix inverseTransform = Matrix.Invert(modelTransform);
             ray.Position = Vector3.Transform(ray.Position, inverseTransform);
             ray.Direction = Vector3.TransformNormal(ray.Direction, inverseTransform);
 
@@ -1856,6 +1864,7 @@ namespace XNA_Engine_5_0_0
         {
             Game.CameraManager.CurrentCamera.Pitch = pitch;
             Game.CameraManager.CurrentCamera.Yaw = yaw;
+            if (Player == null) { return; }
             Player.Rotation = new Vector3(Player.Rotation.X, Game.CameraManager.CurrentCamera.Yaw - 180f, Player.Rotation.Z);
         }
 

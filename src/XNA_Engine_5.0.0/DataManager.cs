@@ -21,6 +21,7 @@ namespace XNA_Engine_5_0_0
                 {
                     T r = (T)ser.Deserialize(reader);
                     reader.Close(); 
+                    store.Dispose();
                     return r;
                 }
                 catch (Exception)
@@ -29,6 +30,7 @@ namespace XNA_Engine_5_0_0
                     Type td = typeof(T);
                     T ts = (T)Activator.CreateInstance(td);
                     SaveIsolatedStorage<T>(ts, name);
+                    store.Dispose();
                     return ts;
                 }
             }
@@ -37,6 +39,7 @@ namespace XNA_Engine_5_0_0
                 Type t = typeof(T);
                 T o = (T) Activator.CreateInstance(t);
                 SaveIsolatedStorage<T>(o, name); 
+                store.Dispose();
                 return o;
             }
         }
@@ -59,6 +62,7 @@ namespace XNA_Engine_5_0_0
                 System.Diagnostics.Debug.WriteLine("Save Data Error");
                 streamWriter.Close();
             }
+            store.Dispose();
 
         }
         public static void SaveAppSettings(Game1 game)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using Microsoft.Xna.Framework;
@@ -90,6 +91,33 @@ namespace XNA_Engine_5_0_0.Tests
             using (Game1 game = NewGame())
             {
                 AssertAtTheScenarioStart(game);
+
+                // the game screen has nothing to select: Space there performs nothing of the pause screen before it
+                Play(game);
+                TestGame.Press(game, XnaKeys.Escape);
+                TestGame.Press(game, XnaKeys.Escape);
+                TestGame.Press(game, XnaKeys.Space);
+                Assert.Equal("GamePlay", game.ScreenManager.CurrentScreen.Name);
+            }
+        }
+
+        [Fact]
+        public void WithoutAPlayerModelNewGameStillStartsTheScriptAndTheActionKeysStillRunTheRules()
+        {
+            string models = Path.Combine("Xml", "Common", "Scenario5", "ModelData.xml");
+            using (Game1 game = TestGame.Start(folder => File.WriteAllText(Path.Combine(folder, models),
+                File.ReadAllText(Path.Combine(folder, models)).Replace("<Name>Player<", "<Name>Visitor<").Replace("<RoleDescription>Player<", "<RoleDescription>NPC<"))))
+            {
+                CentreMouse(game);
+                TestGame.Press(game, XnaKeys.Space);
+                Assert.Equal("HUD", game.ScreenManager.CurrentScreen.Name);
+                Assert.Equal("0.1", game.ConvoManager.CurrentConversationHub.HubName);
+
+                DefaultModel desk = game.EnviroManager.ModelNameDictionary["Desk"];
+                desk.EventLogicList = new List<string> { "Event1,Distance,Near,Desk,<=,250,Action A,Activate,Desk" };
+                Play(game);
+                TestGame.Press(game, XnaKeys.Z);
+                Assert.True(desk.Active);
             }
         }
 
@@ -236,6 +264,14 @@ namespace XNA_Engine_5_0_0.Tests
                 run("Event1,Distance,Near,Player,<=,250,Action B,GoConvoHub,IT.10,10.1", XnaKeys.X);
                 Assert.Equal("HUD", game.ScreenManager.CurrentScreen.Name);
                 Assert.Equal("10.1", game.ConvoManager.CurrentConversationHub.HubName);
+
+                // rules naming a model or hub that is not there: the others still run, and an unknown hub loads the conversation's first
+                desk.EventLogicList = new List<string> { "Event1,Distance,Near,Nobody,<=,250,Action B,Activate,Desk",
+                    "Event1,Distance,Near,Player,<=,250,Action A,Activate,Nobody", "Event1,Distance,Near,Player,<=,250,Action B,GoConvoHub,IT.1,Nowhere" };
+                Play(game);
+                TestGame.Press(game, XnaKeys.X, XnaKeys.Z);
+                Assert.Equal("HUD", game.ScreenManager.CurrentScreen.Name);
+                Assert.Equal("IT.1/1.1", game.ConvoManager.CurrentConversation.ConvoName + "/" + game.ConvoManager.CurrentConversationHub.HubName);
 
                 // a second environment, and camera IDs that no longer run 0..n-1 (as after the camera author removes one)
                 DummyEnvironment hall = new DummyEnvironment { Name = "Hall", ID = 1, EnviroModels = new List<DefaultModel> { player } };

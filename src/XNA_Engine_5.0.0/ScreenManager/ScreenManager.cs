@@ -159,6 +159,7 @@ namespace XNA_Engine_5_0_0
             ResetScreenManager();
             arcKeyState = Keyboard.GetState(); // keys and buttons still down from the selection that reset the game are no new press
             arcMseState = Mouse.GetState();
+            arcPadState = GamePad.GetState(PlayerIndex.One);
         }
         #endregion
 
@@ -293,6 +294,10 @@ namespace XNA_Engine_5_0_0
             {                
                SelectedItem = SetStartItem();
                 System.Diagnostics.Debug.WriteLine("SelectedItem: " + SelectedItem.name);                    
+            }
+            else
+            {
+                _SelectedItem = new ScreenItem(); // nothing to select: no item of the screen before may be performed here
             }
             System.Diagnostics.Debug.WriteLine("CurrentScreen: " + CurrentScreen.Name);            
             if (PreviousScreen != null)
@@ -1191,7 +1196,7 @@ namespace XNA_Engine_5_0_0
                         bool hidden = true;
                         foreach (HubItem hItem in game.ConvoManager.CurrentConversationHub.HubItems)
                         {
-                            if (CurrentScreen.TabOrder[i].name == hItem.Item.name)
+                            if (CurrentScreen.TabOrder[i].name == hItem.Item.name && hItem.Item.IsVisible == true)
                             {
                                 hidden = false;
                             }
@@ -1727,6 +1732,7 @@ namespace XNA_Engine_5_0_0
                 DummyScreen NewScreen = screen;
                 if (NewScreen.TabOrder == null || NewScreen.TabOrder.Count < 1)
                 {
+                    if (NewScreen.TabOrder == null) { NewScreen.TabOrder = new List<ScreenItem>(); }
                     foreach (ScreenItem item in NewScreen.ItemData)
                     {
                         if (item.type == ElementType.Button || item.type == ElementType.Input)

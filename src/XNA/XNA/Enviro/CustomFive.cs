@@ -929,9 +929,12 @@ namespace XNA_Engine_5_0_0
             }
 
             int PlayerId    = Game.EnviroManager.GetEnviroModelListIdByName("Player");     // Update Player in enviro mgr
-            Game.EnviroManager.CurrentEnvironment.EnviroModels[PlayerId].Position = Game.InputManager.Player.Position;
-            Game.EnviroManager.CurrentEnvironment.EnviroModels[PlayerId].Rotation = Game.InputManager.Player.Rotation;
-            Game.EnviroManager.CurrentEnvironment.EnviroModels[PlayerId].UpdateModel(gameTime, Game);
+            if (PlayerId != -1 && Game.InputManager.Player != null)
+            {
+                Game.EnviroManager.CurrentEnvironment.EnviroModels[PlayerId].Position = Game.InputManager.Player.Position;
+                Game.EnviroManager.CurrentEnvironment.EnviroModels[PlayerId].Rotation = Game.InputManager.Player.Rotation;
+                Game.EnviroManager.CurrentEnvironment.EnviroModels[PlayerId].UpdateModel(gameTime, Game);
+            }
             
             bool MovedForward = false;
             bool MovedBackward = false;

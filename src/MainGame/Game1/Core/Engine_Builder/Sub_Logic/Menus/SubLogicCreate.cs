@@ -391,7 +391,7 @@ namespace XNA_Engine_5_0_0
         public void DrawImage(Microsoft.Xna.Framework.Graphics.SpriteBatch batch, ScreenItem item, Game1 game)     
         {
             RenderImage(batch, item, game);
-            if (item.text != "")
+            if (item.IsVisible && item.text != "")
             {
                 RenderText(batch, item, game);
             }
