@@ -129,6 +129,7 @@ namespace XNA_Engine_5_0_0
                     _hubID = 0;
                     System.Diagnostics.Debug.WriteLine("Entry hub defined out of date, loading default");
                 }
+                Game.ConvoManager.CurrentConversationHub = Game.ConvoManager.CurrentConversation.ConversationHubs[_hubID];
             }
             else
             {

@@ -140,6 +140,30 @@ namespace XNA_Engine_5_0_0.Tests
         }
 
         [Fact]
+        public void AConversationStartsAtItsEntryHubOrAtItsFirstHubWhenTheEntryHubIsMissing()
+        {
+            using (Game1 game = TestGame.Start())
+            {
+                Choose(game, "ConvoButton");
+                game.CustomScript.ActivateConversation("IT.1");
+                Assert.Equal("IT.1/1.1", Hub(game));
+                Assert.Equal("Here is your question. Press the Right arrow key to see it.", Item(game, "TopText").text);
+
+                game.ConvoManager.ConversationData.Conversations.Single(c => c.ConvoName == "IT.10").ConvoEntryHub = "Gone";
+                game.ConvoManager.CurrentConversationHub.HubLogic[0] = "GoToConvo,IT.10";
+                TestGame.Press(game, Keys.Right);
+                Assert.Equal("IT.10/10.1", Hub(game));
+
+                game.CustomScript.ActivateConversation("Intro");
+                Assert.Equal("Intro/Hello", Hub(game));
+                game.ConvoManager.CurrentConversationHub.HubItems.Single(i => i.WheelLocation == WheelLocation.TR).Logic[0] = "GoToConvo,IT.10";
+                Choose(game, "SpokeTR");
+                Assert.Equal("IT.10/10.1", Hub(game));
+                Assert.Equal("That is the end of the test.", Item(game, "TopText").text);
+            }
+        }
+
+        [Fact]
         public void TextToSpeechItemTurnsSpeechOnAndOffSavesItAndSpeaksTheFocusedItemAndEachHubOnce()
         {
             using (Game1 game = TestGame.Start())
@@ -240,6 +264,41 @@ namespace XNA_Engine_5_0_0.Tests
                 TestGame.Frames(game, 2);
                 Assert.Equal("GamePlay", game.ScreenManager.CurrentScreen.Name);
                 Assert.True(game.CustomScript.InPlay);
+            }
+        }
+
+        [Fact]
+        public void TheLastQuestionsGoOnToTheNextQuestionAndToTheResults()
+        {
+            using (Game1 game = TestGame.Start())
+            {
+                Choose(game, "StartButton");
+                TestGame.Frames(game, 2);
+                game.ConvoManager.ConversationData.Conversations.Add(new Conversation { ConvoName = "IT.9", ConversationHubs = { new ConversationHub { HubName = "9.2", HubItems = new List<HubItem>() } } });
+
+                game.ConvoManager.CurrentConversationHub = new ConversationHub { HubName = "8.6", HubItems = new List<HubItem>() };
+                Assert.Equal("IT.9/9.2", Hub(game));
+                game.ConvoManager.CurrentConversationHub = new ConversationHub { HubName = "9.6", HubItems = new List<HubItem>() };
+                Assert.Equal("IT.10/10.1", Hub(game));
+                Assert.True(Item(game, "ScoreOverlay").IsVisible);
+            }
+        }
+
+        [Fact]
+        public void AResetScenarioPlaysItsIntroAgainWhenItIsStartedAgain()
+        {
+            using (Game1 game = TestGame.Start())
+            {
+                Choose(game, "StartButton");
+                TestGame.Frames(game, 2);
+                Choose(game, "SpokeTL");
+                Assert.Equal("IT.1/1.1", Hub(game));
+
+                game.CustomScript.ResetCustomScript();
+                game.ScreenManager.CurrentScreen = game.ScreenManager.ScreenIdDictionary[game.ScreenManager.EntryScreen.ScreenID];
+                Choose(game, "StartButton");
+                TestGame.Frames(game, 2);
+                Assert.Equal("IT.0/0.1", Hub(game));
             }
         }
 

@@ -36,5 +36,18 @@ namespace XNA_Engine_5_0_0.Tests
                 Assert.True(game.IsGameLoaded);
             }
         }
+
+        [Fact]
+        public void AScenarioFileThatDoesNotLoadIsKeptAndTheGameStillStarts()
+        {
+            string scenarioFile = Path.Combine("Xml", "Common", "Scenario5", "ScenarioData.xml");
+            string broken = "<ScenarioData><StartYaw>abc</StartYaw></ScenarioData>";
+            using (Game1 game = TestGame.Start(folder => File.WriteAllText(Path.Combine(folder, scenarioFile), broken)))
+            {
+                Assert.Equal(broken, File.ReadAllText(scenarioFile));
+                Assert.NotNull(game.ScenarioManager);
+                Assert.True(game.IsGameLoaded);
+            }
+        }
     }
 }

@@ -90,6 +90,17 @@ namespace XNA_Engine_5_0_0.Tests
             using (Game1 game = NewGame())
             {
                 AssertAtTheScenarioStart(game);
+
+                // a resumed game goes to the saved place instead
+                ScenarioData data = game.ScenarioManager.ScenarioData;
+                data.SavePosition = new Vector3(100, 0, -300);
+                data.SavePitch = 10;
+                data.SaveYaw = 90;
+                game.ScreenManager.PerformSelection(new ScreenItem { function = "ResumeGame", goScreen = 2 }, game);
+                Assert.Equal(new Vector3(100, 0, -300), game.InputManager.Player.Position);
+                Assert.Equal(10f, game.CameraManager.CameraNameDictionary["FirstPerson"].Pitch);
+                Assert.Equal(90f, game.CameraManager.CameraNameDictionary["FirstPerson"].Yaw);
+                Assert.Equal(-90f, game.InputManager.Player.Rotation.Y);
             }
         }
 

@@ -292,7 +292,7 @@ namespace XNA_Engine_5_0_0
                     catch (Exception exc)
                     {
                         Debug.WriteLine(exc.Message.ToString());
-                        this.CurrentConversationHub = null;
+                        this.CurrentConversationHub = this.CurrentConversation.ConversationHubs[0];
                         this.DoDefaultLoadOfHub();
                     }
                     output = false; // Always return from any value above id == 0
@@ -1088,7 +1088,7 @@ namespace XNA_Engine_5_0_0
                     catch (Exception exc)
                     {
                         Debug.WriteLine(exc.Message.ToString());
-                        this.CurrentConversationHub = null;
+                        this.CurrentConversationHub = this.CurrentConversation.ConversationHubs[0];
                     }
                     output = false; // Always return from any value above id == 0
                     break;

@@ -759,7 +759,7 @@ namespace XNA_Engine_5_0_0
                     Game.CameraManager.CurrentCamera.Update(new GameTime());
                     break;
                 case "8.6":
-                    ActivateConversation("IT.5", "5.2");
+                    ActivateConversation("IT.9", "9.2");
                     break;
                 case "9.1":
                     break;
@@ -829,7 +829,7 @@ namespace XNA_Engine_5_0_0
                     Game.CameraManager.CurrentCamera.Update(new GameTime());
                     break;
                 case "9.6":
-                    ActivateConversation("IT.5", "5.2");
+                    ActivateConversation("IT.10", "10.1");
                     break;
 
                 case "10.1":
@@ -902,6 +902,7 @@ namespace XNA_Engine_5_0_0
             Q10score = 0;
             totalScore = 0;
             str_totalScore = "";
+            IntroTriggered = false;
             Game.ConvoManager.HubChangedEvent -= new ConvoManager.HubChangedEventHandler(this.ConvoManager_HubChangedEvent);
             Game.ConvoManager.ConvoChangedEvent -= new ConvoManager.ConvoChangedEventHandler(this.ConvoManager_ConvoChangedEvent);
             FixStartingPosition(new Vector3(-750, 0, 0), new Vector3(0, 0, 0), 90, 34);

@@ -66,7 +66,7 @@ namespace XNA_Engine_5_0_0
             DataFileName = Game.ScenarioDefinitionLoc;
 
             try { this.ScenarioData = DataManager.LoadPathStorage<ScenarioData>(DataFileName); System.Diagnostics.Debug.WriteLine("Loaded Scenario: " + this.ScenarioData.ScenarioName); }
-            catch (Exception) //Couldn't load saved data, so generate some defaults
+            catch (Exception exc) //Couldn't load saved data, so generate some defaults
             {
                 System.Console.WriteLine("Scenario may not exist... generating default for current scenario!");
                 this.ScenarioData = new ScenarioData();
@@ -87,7 +87,9 @@ namespace XNA_Engine_5_0_0
                 this.ScenarioData.StartYaw = 90.0f;
                 this.ScenarioData.StartPosition = new Vector3(0f, 0f, 0f);
 
-                this.SaveScenarioData();
+                //Save them only where there is no file: one that exists but fails to load is kept
+                if (exc is System.IO.FileNotFoundException || exc is System.IO.DirectoryNotFoundException)
+                    this.SaveScenarioData();
             }
         }
 
@@ -138,6 +140,7 @@ namespace XNA_Engine_5_0_0
             float pitch = this.ScenarioData.SavePitch;
             float yaw = this.ScenarioData.SaveYaw;
 
+            this.UpdateAndApplyData(pos, pitch, yaw);
             this.ScenarioProgress = this.ScenarioData.SaveProgress;
         }
 
