@@ -876,18 +876,26 @@ namespace XNA_Engine_5_0_0
 
             int id = Game.CameraManager.GetCameraListIdFromName(name);
             Game.CameraManager.CameraIdDictionary.Remove(id);
+            if (Game.ScreenManager.CurrentScreen.DefaultCameraID == id && Game.CameraManager.CameraData.CameraList.Count > 0)
+            {
+                Game.AuthoringTools.cCamera.SelectedItem = Game.CameraManager.CameraData.CameraList[0].Name; // the screen takes the first camera left, and is saved
+            }
 
             Game.CameraManager.SaveCameraData();
             Game.CameraManager.LoadCameraData();
+            CurrentCamera = CameraManager.CurrentCamera;
 
-            try
+            if (Game.EnviroManager.CurrentEnvironment.DefaultCameraID == id)
             {
-                Game.EnviroManager.CurrentEnvironment.CameraName = Game.CameraManager.CameraData.CameraList[0].Name;
-                Game.EnviroManager.CurrentEnvironment.DefaultCameraID = Game.CameraManager.CameraData.CameraList[0].ID;
-                Game.EnviroManager.SaveEnvironmentData();
-                Game.EnviroManager.LoadEnvironmentData();
+                try
+                {
+                    Game.EnviroManager.CurrentEnvironment.CameraName = Game.CameraManager.CameraData.CameraList[0].Name;
+                    Game.EnviroManager.CurrentEnvironment.DefaultCameraID = Game.CameraManager.CameraData.CameraList[0].ID;
+                    Game.EnviroManager.SaveEnvironmentData();
+                    Game.EnviroManager.LoadEnvironmentData();
+                }
+                catch { System.Diagnostics.Debug.WriteLine("Camera replace error!"); }
             }
-            catch { System.Diagnostics.Debug.WriteLine("Camera replace error!"); }
 
             PopulatePropertyFields();
         }
@@ -898,11 +906,11 @@ namespace XNA_Engine_5_0_0
 
             Microsoft.Xna.Framework.Vector3 vector = new Microsoft.Xna.Framework.Vector3();
             if (PosX.Text == "" || PosX.Text == "-") { vector.X = 0; }
-            else vector.X = float.Parse(PosX.Text);
+            else float.TryParse(PosX.Text, out vector.X);
             if (PosY.Text == "" || PosY.Text == "-") { vector.Y = 0; }
-            else vector.Y = float.Parse(PosY.Text);
+            else float.TryParse(PosY.Text, out vector.Y);
             if (PosZ.Text == "" || PosZ.Text == "-") { vector.Z = 0; }
-            else vector.Z = float.Parse(PosZ.Text);
+            else float.TryParse(PosZ.Text, out vector.Z);
 
             int id = CameraNameDictionary[(string)CameraSelect.SelectedItem.ToString()].ID;
             CameraManager.CameraIdDictionary[id].Position = vector;
@@ -920,11 +928,11 @@ namespace XNA_Engine_5_0_0
 
             Microsoft.Xna.Framework.Vector3 vector = new Microsoft.Xna.Framework.Vector3();
             if (TgtX.Text == "" || TgtX.Text == "-") { vector.X = 0; }
-            else vector.X = float.Parse(TgtX.Text);
+            else float.TryParse(TgtX.Text, out vector.X);
             if (TgtY.Text == "" || TgtY.Text == "-") { vector.Y = 0; }
-            else vector.Y = float.Parse(TgtY.Text);
+            else float.TryParse(TgtY.Text, out vector.Y);
             if (TgtZ.Text == "" || TgtZ.Text == "-") { vector.Z = 0; }
-            else vector.Z = float.Parse(TgtZ.Text);
+            else float.TryParse(TgtZ.Text, out vector.Z);
 
             int id = CameraNameDictionary[(string)CameraSelect.SelectedItem.ToString()].ID;
             CameraManager.CameraIdDictionary[id].Target = vector;
@@ -942,7 +950,7 @@ namespace XNA_Engine_5_0_0
 
             float near = 0;
             if (NearPlane.Text == "" || NearPlane.Text == "-") { near = 1; }
-            else near = float.Parse(NearPlane.Text);
+            else if (!float.TryParse(NearPlane.Text, out near)) { near = 1; }
             int id = CameraNameDictionary[(string)CameraSelect.SelectedItem.ToString()].ID;
             CameraManager.CameraIdDictionary[id].NearPlane = near;
             CameraManager.CameraIdDictionary[id].CreateProjectionMatrix();
@@ -956,7 +964,7 @@ namespace XNA_Engine_5_0_0
 
             float far = 0;
             if (FarPlane.Text == "" || FarPlane.Text == "-") { far = 1; }
-            else far = float.Parse(FarPlane.Text);
+            else if (!float.TryParse(FarPlane.Text, out far)) { far = 1; }
             int id = CameraNameDictionary[(string)CameraSelect.SelectedItem.ToString()].ID;
             CameraManager.CameraIdDictionary[id].FarPlane = far;
             CameraManager.CameraIdDictionary[id].CreateProjectionMatrix();
@@ -970,7 +978,7 @@ namespace XNA_Engine_5_0_0
 
             float fov = 0;
             if (FieldOfView.Text == "" || FieldOfView.Text == "-") { fov = 1; }
-            else fov = float.Parse(FieldOfView.Text);
+            else if (!float.TryParse(FieldOfView.Text, out fov)) { fov = 1; }
             int id = CameraNameDictionary[(string)CameraSelect.SelectedItem.ToString()].ID;
             CameraManager.CameraIdDictionary[id].FieldOfView = fov;
             CameraManager.CameraIdDictionary[id].CreateProjectionMatrix();
@@ -984,7 +992,7 @@ namespace XNA_Engine_5_0_0
 
             float yaw = 0;
             if (CameraYaw.Text == "" || CameraYaw.Text == "-") { yaw = 1; }
-            else yaw = float.Parse(CameraYaw.Text);
+            else if (!float.TryParse(CameraYaw.Text, out yaw)) { yaw = 1; }
             int id = CameraNameDictionary[(string)CameraSelect.SelectedItem.ToString()].ID;
             CameraManager.CameraIdDictionary[id].CameraYaw = yaw;
             CameraManager.ResetCameraData();
@@ -996,7 +1004,7 @@ namespace XNA_Engine_5_0_0
 
             float pitch = 0;
             if (CameraPitch.Text == "" || CameraPitch.Text == "-") { pitch = 1; }
-            else pitch = float.Parse(CameraPitch.Text);
+            else if (!float.TryParse(CameraPitch.Text, out pitch)) { pitch = 1; }
             int id = CameraNameDictionary[(string)CameraSelect.SelectedItem.ToString()].ID;
             CameraManager.CameraIdDictionary[id].CameraPitch = pitch;
             CameraManager.ResetCameraData();
@@ -1008,7 +1016,7 @@ namespace XNA_Engine_5_0_0
 
             float roll = 0;
             if (CameraRoll.Text == "" || CameraRoll.Text == "-") { roll = 1; }
-            else roll = float.Parse(CameraRoll.Text);
+            else if (!float.TryParse(CameraRoll.Text, out roll)) { roll = 1; }
             int id = CameraNameDictionary[(string)CameraSelect.SelectedItem.ToString()].ID;
             CameraManager.CameraIdDictionary[id].CameraRoll = roll;
             CameraManager.ResetCameraData();
@@ -1020,7 +1028,7 @@ namespace XNA_Engine_5_0_0
 
             float min = 0;
             if (YawMin.Text == "" || YawMin.Text == "-") { min = 1; }
-            else min = float.Parse(YawMin.Text);
+            else if (!float.TryParse(YawMin.Text, out min)) { min = 1; }
             int id = CameraNameDictionary[(string)CameraSelect.SelectedItem.ToString()].ID;
             CameraManager.CameraIdDictionary[id].YawMin = min;
             CameraManager.ResetCameraData();
@@ -1032,7 +1040,7 @@ namespace XNA_Engine_5_0_0
 
             float max = 0;
             if (YawMax.Text == "" || YawMax.Text == "-") { max = 1; }
-            else max = float.Parse(YawMax.Text);
+            else if (!float.TryParse(YawMax.Text, out max)) { max = 1; }
             int id = CameraNameDictionary[(string)CameraSelect.SelectedItem.ToString()].ID;
             CameraManager.CameraIdDictionary[id].YawMax = max;
             CameraManager.ResetCameraData();
@@ -1044,7 +1052,7 @@ namespace XNA_Engine_5_0_0
 
             float min = 0;
             if (PitchMin.Text == "" || PitchMin.Text == "-") { min = 1; }
-            else min = float.Parse(PitchMin.Text);
+            else if (!float.TryParse(PitchMin.Text, out min)) { min = 1; }
             int id = CameraNameDictionary[(string)CameraSelect.SelectedItem.ToString()].ID;
             CameraManager.CameraIdDictionary[id].PitchMin = min;
             CameraManager.ResetCameraData();
@@ -1056,7 +1064,7 @@ namespace XNA_Engine_5_0_0
 
             float max = 0;
             if (PitchMax.Text == "" || PitchMax.Text == "-") { max = 1; }
-            else max = float.Parse(PitchMax.Text);
+            else if (!float.TryParse(PitchMax.Text, out max)) { max = 1; }
             int id = CameraNameDictionary[(string)CameraSelect.SelectedItem.ToString()].ID;
             CameraManager.CameraIdDictionary[id].PitchMax = max;
             CameraManager.ResetCameraData();
@@ -1068,7 +1076,7 @@ namespace XNA_Engine_5_0_0
 
             float min = 0;
             if (RollMin.Text == "" || RollMin.Text == "-") { min = 1; }
-            else min = float.Parse(RollMin.Text);
+            else if (!float.TryParse(RollMin.Text, out min)) { min = 1; }
             int id = CameraNameDictionary[(string)CameraSelect.SelectedItem.ToString()].ID;
             CameraManager.CameraIdDictionary[id].RollMin = min;
             CameraManager.ResetCameraData();
@@ -1080,7 +1088,7 @@ namespace XNA_Engine_5_0_0
 
             float max = 0;
             if (RollMax.Text == "" || RollMax.Text == "-") { max = 1; }
-            else max = float.Parse(RollMax.Text);
+            else if (!float.TryParse(RollMax.Text, out max)) { max = 1; }
             int id = CameraNameDictionary[(string)CameraSelect.SelectedItem.ToString()].ID;
             CameraManager.CameraIdDictionary[id].RollMax = max;
             CameraManager.ResetCameraData();

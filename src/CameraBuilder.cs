@@ -533,8 +533,8 @@ namespace XNA_Engine_5_0_0
                 CurrentCamera.Name = CameraName.Text;
                 Manager.CurrentCamera.Name = CameraName.Text;
                 Manager.CameraIdDictionary[CurrentCamera.ID].Name = CameraName.Text;
-                PopulatePropertyFields();
                 Manager.ResetCameraData();
+                PopulatePropertyFields();
             }
         }
 

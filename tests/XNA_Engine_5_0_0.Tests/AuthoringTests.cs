@@ -200,6 +200,7 @@ namespace XNA_Engine_5_0_0.Tests
             {
                 EnvironmentAuthor environments = OpenEnvironmentAuthor(game);
                 string modelName = environments.CurrentModel.Name;
+                Get<TextBox>(environments, "PosX").Text = "."; // a partial number, as typed
                 Get<TextBox>(environments, "PosX").Text = "12.5";
                 OverviewAuthor overview = game.AuthoringTools;
                 Invoke(overview, "cameraAuthorToolStripMenuItem_Click");
@@ -213,6 +214,7 @@ namespace XNA_Engine_5_0_0.Tests
                 Assert.Equal("60", fieldOfView.Text);
                 Get<ComboBox>(cameraAuthor, "CameraSelect").SelectedItem = "BrateVel3";
                 Get<TextBox>(cameraAuthor, "CameraName").Text = "BrateVel4";
+                Get<TextBox>(cameraAuthor, "PosX").Text = ".";
                 Get<TextBox>(cameraAuthor, "PosX").Text = "7";
                 CharacterAuthor characters = OpenCharacterAuthor(game);
                 Get<ComboBox>(characters, "TypeBox").SelectedItem = "Extra";

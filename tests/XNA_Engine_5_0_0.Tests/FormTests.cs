@@ -126,6 +126,10 @@ namespace XNA_Engine_5_0_0.Tests
                 Assert.Equal(new[] { "BasePlane", "Cube" }, garden.EnviroModels.Select(m => m.Name));
                 Assert.Contains(saved.EnviroList, e => e.Name == "Office");
                 Assert.Null(environments.AddEnvironment);
+
+                Invoke(environments, "DelScene_Click"); // Office, ID 0, the selected one
+                saved = DataManager.LoadPathStorage<EnvironmentData>("Xml\\Common\\Scenario5\\ModelData.xml");
+                Assert.Equal(new[] { "Garden" }, saved.EnviroList.Select(e => e.Name));
             }
         }
 
@@ -184,6 +188,19 @@ namespace XNA_Engine_5_0_0.Tests
                 Assert.Equal(CameraType.Target, overhead.CameraType);
                 Assert.Equal(9, saved.CameraList.Count);
                 Assert.Null(cameras.AddCameraDialogue);
+
+                // the selected camera, which the screen takes, goes alone; the screen and the builder move to the first camera left
+                string scene = File.ReadAllText(Path.Combine("Xml", "Common", "Scenario5", "ModelData.xml"));
+                ComboBox select = Get<ComboBox>(cameras, "CameraSelect");
+                select.SelectedItem = "Overhead";
+                Invoke(cameras, "RemoveCamera_Click");
+                Assert.Equal("DefaultCamera", select.SelectedItem);
+                Assert.Equal(0, game.ScreenManager.CurrentScreen.DefaultCameraID);
+                Get<TextBox>(cameras, "PosX").Text = "5";
+                saved = DataManager.LoadPathStorage<CameraData>("Xml\\Common\\Scenario5\\CameraData.xml");
+                Assert.Equal(8, saved.CameraList.Count);
+                Assert.Equal(5f, saved.CameraList.Single(c => c.Name == "DefaultCamera").Position.X);
+                Assert.Equal(scene, File.ReadAllText(Path.Combine("Xml", "Common", "Scenario5", "ModelData.xml")));
             }
         }
 
@@ -208,6 +225,11 @@ namespace XNA_Engine_5_0_0.Tests
                 Assert.Equal("Dr", jane.Title);
                 Assert.Equal("DrJaneDoe", characters.CurrentCharacter.FullName);
                 Assert.Null(characters.AddCharDialog);
+            }
+            // with no characters left, the builder opens on the default one
+            using (Game1 game = TestGame.Start(folder => File.WriteAllText(Path.Combine(folder, "Xml", "Scenario5", "CharData.xml"), "<CharacterData><Characters /></CharacterData>")))
+            {
+                Assert.Equal("MrPlayerOne", OpenCharacterAuthor(game).CurrentCharacter.FullName);
             }
         }
 

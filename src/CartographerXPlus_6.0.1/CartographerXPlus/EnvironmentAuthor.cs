@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace XNA_Engine_5_0_0
@@ -241,7 +242,7 @@ namespace XNA_Engine_5_0_0
                 obs = EnvironmentBox.SelectedItem.ToString();
                 int key = Game.EnviroManager.GetEnviroListIdByName(obs);
                 Game.EnviroManager.EnviroIdDictionary.Remove(key);
-                EnvironmentBox.SelectedItem = Game.EnviroManager.EnviroIdDictionary[0].Name; //Set new selection
+                EnvironmentBox.SelectedItem = Game.EnviroManager.EnviroIdDictionary.Values.First().Name; //Set new selection
 
                 EnviroManager.SaveEnvironmentData();
                 EnviroManager.LoadEnvironmentData();
@@ -249,6 +250,8 @@ namespace XNA_Engine_5_0_0
             catch
             {
                 Debug.WriteLine("Environment removal error!");
+                EnviroManager.LoadEnvironmentData(); //put back what was removed
+                MessageBox.Show("The environment could not be removed.", "Environment Builder Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -257,13 +260,13 @@ namespace XNA_Engine_5_0_0
             if (PopulatingFields == false)
             {
                 float X;
-                if (PosX.Text != "" && PosX.Text != "-") { X = float.Parse(PosX.Text); }
+                if (PosX.Text != "" && PosX.Text != "-") { float.TryParse(PosX.Text, out X); }
                 else { X = (float)0.0; }
                 float Y;
-                if (PosY.Text != "" && PosY.Text != "-") { Y = float.Parse(PosY.Text); }
+                if (PosY.Text != "" && PosY.Text != "-") { float.TryParse(PosY.Text, out Y); }
                 else { Y = (float)0.0; }
                 float Z;
-                if (PosZ.Text != "" && PosZ.Text != "-") { Z = float.Parse(PosZ.Text); }
+                if (PosZ.Text != "" && PosZ.Text != "-") { float.TryParse(PosZ.Text, out Z); }
                 else { Z = (float)0.0; }
 
                 CurrentModel.Position = new Microsoft.Xna.Framework.Vector3(X, Y, Z);
@@ -277,13 +280,13 @@ namespace XNA_Engine_5_0_0
             if (PopulatingFields == false)
             {
                 float X;
-                if (RotX.Text != "" && RotX.Text != "-") { X = float.Parse(RotX.Text); }
+                if (RotX.Text != "" && RotX.Text != "-") { float.TryParse(RotX.Text, out X); }
                 else { X = (float)0.0; }
                 float Y;
-                if (RotY.Text != "" && RotY.Text != "-") { Y = float.Parse(RotY.Text); }
+                if (RotY.Text != "" && RotY.Text != "-") { float.TryParse(RotY.Text, out Y); }
                 else { Y = (float)0.0; }
                 float Z;
-                if (RotZ.Text != "" && RotZ.Text != "-") { Z = float.Parse(RotZ.Text); }
+                if (RotZ.Text != "" && RotZ.Text != "-") { float.TryParse(RotZ.Text, out Z); }
                 else { Z = (float)0.0; }
 
                 CurrentModel.Rotation = new Microsoft.Xna.Framework.Vector3(X, Y, Z);
@@ -297,13 +300,13 @@ namespace XNA_Engine_5_0_0
             if (PopulatingFields == false)
             {
                 float X;
-                if (ScaleX.Text != "" && ScaleX.Text != "-") { X = float.Parse(ScaleX.Text); }
+                if (ScaleX.Text != "" && ScaleX.Text != "-") { float.TryParse(ScaleX.Text, out X); }
                 else { X = (float)0.0; }
                 float Y;
-                if (ScaleY.Text != "" && ScaleY.Text != "-") { Y = float.Parse(ScaleY.Text); }
+                if (ScaleY.Text != "" && ScaleY.Text != "-") { float.TryParse(ScaleY.Text, out Y); }
                 else { Y = (float)0.0; }
                 float Z;
-                if (ScaleZ.Text != "" && ScaleZ.Text != "-") { Z = float.Parse(ScaleZ.Text); }
+                if (ScaleZ.Text != "" && ScaleZ.Text != "-") { float.TryParse(ScaleZ.Text, out Z); }
                 else { Z = (float)0.0; }
 
                 CurrentModel.Scale = new Microsoft.Xna.Framework.Vector3(X, Y, Z);
@@ -316,7 +319,7 @@ namespace XNA_Engine_5_0_0
         {
             if (PopulatingFields == false)
             {
-                if (FogN.Text != "" && FogN.Text != "-") { CurrentModel.FogStart = float.Parse(FogN.Text); }
+                if (FogN.Text != "" && FogN.Text != "-" && float.TryParse(FogN.Text, out float value)) { CurrentModel.FogStart = value; }
                 else { CurrentModel.FogStart = (float)0.0; }
                 UpdateModelRefAndData();
                 EnviroManager.SaveEnvironmentData();
@@ -327,7 +330,7 @@ namespace XNA_Engine_5_0_0
         {
             if (PopulatingFields == false)
             {
-                if (FogF.Text != "" && FogF.Text != "-") { CurrentModel.FogEnd = float.Parse(FogF.Text); }
+                if (FogF.Text != "" && FogF.Text != "-" && float.TryParse(FogF.Text, out float value)) { CurrentModel.FogEnd = value; }
                 else { CurrentModel.FogEnd = (float)0.0; }
                 UpdateModelRefAndData();
                 EnviroManager.SaveEnvironmentData();
@@ -338,7 +341,7 @@ namespace XNA_Engine_5_0_0
         {
             if (PopulatingFields == false)
             {
-                if (ModelAlpha.Text != "" && ModelAlpha.Text != "-") { CurrentModel.Alpha = float.Parse(ModelAlpha.Text); }
+                if (ModelAlpha.Text != "" && ModelAlpha.Text != "-" && float.TryParse(ModelAlpha.Text, out float value)) { CurrentModel.Alpha = value; }
                 else { CurrentModel.Alpha = (float)0.0; }
                 UpdateModelRefAndData();
                 EnviroManager.SaveEnvironmentData();

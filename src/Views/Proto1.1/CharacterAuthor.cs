@@ -90,6 +90,7 @@ namespace XNA_Engine_5_0_0
             this.EnviroManager = Game.EnviroManager;
             this.CameraManager = Game.CameraManager;
             this.CharManager = Game.CharManager;
+            if (CharManager.CharacterData.Characters.Count == 0) { CharManager.GenerateDefaultCharacterSet(); }
             this.CharacterData = CharManager.CharacterData;
             this.CurrentCharacter = CharacterData.Characters[0];
             PopulatingFields = false;
@@ -150,7 +151,7 @@ namespace XNA_Engine_5_0_0
         private void PopulatePropertySelectBox()
         {
             PropertySelectBox.Items.Clear();
-            foreach (CharacterProperty s in CurrentCharacter.PropertyList)
+            foreach (CharacterProperty s in CurrentCharacter.PropertyList ?? new List<CharacterProperty>())
             {
                 PropertySelectBox.Items.Add(s.Name);
             }
@@ -553,9 +554,10 @@ namespace XNA_Engine_5_0_0
                 CharManager.CharacterData.Characters[GetCharactersListID(SelectCharacterBox.SelectedItem.ToString())].PropertyList.RemoveAt(selectedPropertyId);
                 CharManager.SaveCharacterData();
                 CharManager.LoadCharacters();
+                CurrentCharacter = CharManager.CharacterData.Characters[GetCharactersListID(SelectCharacterBox.SelectedItem.ToString())];
                 // Now populate the fields
                 PopulatePropertyFields();
-                PropertySelectBox.SelectedItem = CharManager.CharacterData.Characters[GetCharactersListID(SelectCharacterBox.SelectedItem.ToString())].PropertyList[0];
+                PropertySelectBox.SelectedItem = CharManager.CharacterData.Characters[GetCharactersListID(SelectCharacterBox.SelectedItem.ToString())].PropertyList[0].Name;
                 }
                 else
                 {

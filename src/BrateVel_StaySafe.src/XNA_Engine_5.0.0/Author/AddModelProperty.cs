@@ -198,6 +198,9 @@ namespace XNA_Engine_5_0_0
             catch
             {
                 System.Diagnostics.Debug.WriteLine("Property Save Error!");
+                Game.EnviroManager.CurrentModel.ModelProperties.Remove(prop);
+                MessageBox.Show("The property could not be saved.", "Add Model Property Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
 
             Close();

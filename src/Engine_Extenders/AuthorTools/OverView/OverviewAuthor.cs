@@ -1032,6 +1032,22 @@ namespace XNA_Engine_5_0_0
                 this.ScenarioAuthor.Close();
                 this.ScenarioAuthor = null;
             }
+            if (this.ScreenTranslationTool != null)
+            {
+                this.ScreenTranslationTool.Close();
+                this.ScreenTranslationTool = null;
+            }
+            if (this.ConvoTranslationTool != null)
+            {
+                this.ConvoTranslationTool.Close();
+                this.ConvoTranslationTool = null;
+            }
+            if (this.ConversationBuilder != null)
+            {
+                this.ConversationBuilder.Close();
+                this.ConversationBuilder = null;
+            }
+            this.ScreenManager.ScreenChangedEvent -= new ScreenManager.ScreenChangedEventHandler(ScreenChanged);
             Game.AuthoringTools = null;
             Game.AuthoringEvents = null;
         }
