@@ -1517,7 +1517,7 @@ namespace XNA_Engine_5_0_0
         public bool[] SpokesInPlay = new bool[6];
         private void DialogAuthor_Load(object sender, EventArgs e)
         {
-            CurrentHub = ConvoManager.CurrentConversation.ConversationHubs[0];
+            CurrentHub = ConvoManager.CurrentConversation.ConversationHubs.FirstOrDefault();
             PopulatePropertyFields();
         }
 
@@ -1674,7 +1674,7 @@ namespace XNA_Engine_5_0_0
                     return;
                 }
             }
-            if (Game.ConvoManager.CurrentConversation == null && Game.ConvoManager.CurrentConversation.ConvoEntryHub != null)
+            if (Game.ConvoManager.CurrentConversation != null && Game.ConvoManager.CurrentConversation.ConvoEntryHub != null)
             {
                 Debug.WriteLine("---------------Current Hubs-----------------");
                 for (int i = 0; i < SelectCurrentHubBox.Items.Count; i++)
@@ -1686,7 +1686,7 @@ namespace XNA_Engine_5_0_0
                 HubNameBox.Text = SelectCurrentHubBox.SelectedItem.ToString();
             }
             
-            if (Game.ConvoManager.CurrentConversation != null && Game.ConvoManager.CurrentConversationHub != null)
+            if (Game.ConvoManager.CurrentConversation != null && Game.ConvoManager.CurrentConversationHub != null && Game.ConvoManager.CurrentConversation.ConversationHubs.Count() != 0)
             {
                 if (Game.ConvoManager.GetHubIdFromHubName(Game.ConvoManager.CurrentConversationHub.HubName) != -1)
                 {
@@ -1937,7 +1937,7 @@ namespace XNA_Engine_5_0_0
                 default:
                     break;
             }
-            if (hubItemReference.WheelLocation != WheelLocation.None && checkBoxReference.Checked == true)
+            if (hubItemReference.WheelLocation != WheelLocation.None)
             {
                 hubItemReference.Paraphrase = senderText;
                 ConvoManager.SaveConversationData();
@@ -2284,7 +2284,7 @@ namespace XNA_Engine_5_0_0
             }
             int selection = Game.ConvoManager.GetConvoListIdFromName(SelectConvoBox.SelectedItem.ToString());
             Game.ConvoManager.CurrentConversation = Game.ConvoManager.ConversationData.Conversations[selection];
-            if (Game.ConvoManager.CurrentConversation.ConversationHubs != null)
+            if (Game.ConvoManager.CurrentConversation.ConversationHubs != null && Game.ConvoManager.CurrentConversation.ConversationHubs.Count() != 0)
             {
                 Game.ConvoManager.CurrentConversationHub = Game.ConvoManager.CurrentConversation.ConversationHubs[0];
             }

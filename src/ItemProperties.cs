@@ -198,6 +198,11 @@ namespace XNA_Engine_5_0_0
                     builder.CurrentItem.goScreen = game.ScreenManager.ScreenNameDictionary[value].ScreenID; 
                    
                 }
+                else
+                {
+                    _GoscreenName = "None";
+                    builder.CurrentItem.goScreen = -1;
+                }
             }
         }
 

@@ -111,7 +111,7 @@ namespace XNA_Engine_5_0_0.Tests
         [Fact]
         public void SubLogicCreateAddsScreenAndHubLogicToTheChosenSpokeWhichTheGameThenPlays()
         {
-            using (Game1 game = TestGame.Start())
+            using (Game1 game = TestGame.Start(AddConversationWithoutHubs))
             {
                 OverviewAuthor overview = OpenOverview(game);
                 Invoke(overview, "convoBuilderToolStripMenuItem_Click");
@@ -143,6 +143,11 @@ namespace XNA_Engine_5_0_0.Tests
                 Perform(game, "SpokeBL"); // a spoke plays its first navigation
                 Assert.Equal("About", game.ConvoManager.CurrentConversationHub.HubName);
                 Assert.Equal("HUD", game.ScreenManager.CurrentScreen.Name);
+
+                Click(game, Get<Button>(builder, "BLAddLogic"));
+                SubLogicCreate noHubs = Application.OpenForms.OfType<SubLogicCreate>().Single();
+                Get<ComboBox>(noHubs, "ConvoSelectBox").SelectedItem = "Empty"; // a conversation with no hubs yet
+                Assert.Empty(Get<ComboBox>(noHubs, "HubSelectBox").Items);
             }
         }
 
@@ -170,13 +175,19 @@ namespace XNA_Engine_5_0_0.Tests
                 Perform(game, "ConvoButton");
                 TestGame.Frames(game, 1);
                 Assert.Equal("Thought.png", game.ScreenManager.CurrentScreen.ItemData.Single(i => i.name == "HubTextIcon").texture);
+
+                builder.ScreenSelectionBox.SelectedItem = "Main Menu";
+                TestGame.Frames(game, 1);
+                items.SelectedIndex = items.Items.IndexOf("OptionsButton");
+                Edit(builder, grid, "GoScreen", "None");
+                Assert.Equal(-1, Item("Default", "Main Menu", "OptionsButton").goScreen);
             }
         }
 
         [Fact]
         public void DialogueBuilderOpensThroughItsHandlerAndSavesTheHubTextWhichTheHudShows()
         {
-            using (Game1 game = TestGame.Start())
+            using (Game1 game = TestGame.Start(AddConversationWithoutHubs))
             {
                 OverviewAuthor overview = OpenOverview(game);
                 Perform(game, "ConvoButton");
@@ -190,6 +201,42 @@ namespace XNA_Engine_5_0_0.Tests
 
                 Assert.Equal("Hi there. What now?", Hub("Default", "Intro", "Hello").EntryText);
                 Assert.Equal("Hi there. What now?", game.ScreenManager.CurrentScreen.ItemData.Single(i => i.name == "TopText").text);
+
+                Invoke(dialog, "EditConversationButton_Click");
+                TestGame.Frames(game, 1);
+                ConvoAuthor convoAuthor = dialog.EditConvoDialog;
+                convoAuthor.SelectConvoBox.SelectedItem = "Empty"; // no hubs and no entry hub yet
+                Assert.Empty(convoAuthor.EntryHubSelectBox.Items);
+
+                Menu(dialog, "TLAddLogic").PerformClick(); // a spoke that already has logic
+                TestGame.Frames(game, 1);
+                Click(game, Get<Button>(dialog.AddLogicDialog, "AddHubCondition"));
+                Assert.Equal(new[] { "GoToHub,About" }, Spoke(Hub("Default", "Intro", "Hello"), WheelLocation.TL).Logic);
+                dialog.AddLogicDialog.Close();
+                Menu(dialog, "MAddLogic").PerformClick(); // the hub's own logic
+                TestGame.Frames(game, 1);
+                LogicConvoAuthor logic = dialog.AddLogicDialog;
+                Get<ComboBox>(logic, "ActorSelectBox").SelectedItem = "MrPlayerOne";
+                Get<ComboBox>(logic, "PropertySelectBox").SelectedItem = "Happiness";
+                Get<ComboBox>(logic, "ConditionSelectBox").SelectedItem = ">";
+                Get<TextBox>(logic, "ValueInputBox").Text = "3";
+                Get<ComboBox>(logic, "FunctionSelectBox").SelectedItem = "GoHub";
+                Get<ComboBox>(logic, "OutputSelectBox").SelectedItem = "About";
+                Menu(logic, "CombiLogic").PerformClick();
+                Assert.Equal(new[] { "Combi1,MrPlayerOne,Happiness,>,3,GoHub,About" }, Hub("Default", "Intro", "Hello").HubLogic);
+
+                Assert.Null(Answer("No", () => Get<TextBox>(dialog, "TLParaphraseBox").Text = "")); // an existing spoke, cleared
+                Assert.Equal("", game.ConvoManager.GetHubItemFromWheelLocation(WheelLocation.TL).Paraphrase);
+                Invoke(dialog, "dialogHubToolStripMenuItem_Click");
+                TestGame.Frames(game, 1);
+                Assert.Equal("Add Character Error", Answer("OK", () => Click(game, Get<Button>(dialog.AddHubDialog, "OkButton")))); // no name
+                Assert.DoesNotContain(Convo("Default", "Intro").ConversationHubs, h => h.HubName == "");
+                dialog.AddHubDialog.Close();
+
+                Answer("No", () => dialog.SelectConvoBox.SelectedItem = "Empty"); // a conversation with no hubs yet
+                dialog.Close();
+                Answer("Yes", () => { Invoke(overview, "ConvoAuthorToolStripMenuItem_Click"); TestGame.Frames(game, 1); });
+                Assert.Equal("DefaultHub", Convo("Default", "Empty").ConversationHubs.Single().HubName);
             }
         }
 
@@ -237,6 +284,24 @@ namespace XNA_Engine_5_0_0.Tests
                 Assert.Equal(CharacterType.Extra, game.CharManager.CharacterData.Characters.Single(c => c.FullName == characters.CurrentCharacter.FullName).Type);
                 Assert.Equal(12.5f, game.ScenarioManager.ScenarioData.StartPitch);
             }
+        }
+
+        private static void AddConversationWithoutHubs(string folder)
+        {
+            ConversationData data = DataManager.LoadPathStorage<ConversationData>("Xml\\Default\\Scenario5\\CovoData.xml");
+            data.Conversations.Add(new Conversation { ConvoName = "Empty", ConvoId = 4 });
+            data.Conversations.Single(c => c.ConvoName == "Intro").ConversationActors.Add("MrPlayerOne"); // for the logic builder's actor box
+            DataManager.SavePathStorage(data, "Xml\\Default\\Scenario5\\CovoData.xml");
+        }
+
+        private static Conversation Convo(string language, string convo)
+        {
+            return DataManager.LoadPathStorage<ConversationData>("Xml\\" + language + "\\Scenario5\\CovoData.xml").Conversations.Single(c => c.ConvoName == convo);
+        }
+
+        private static ToolStripMenuItem Menu(Form form, string item)
+        {
+            return (ToolStripMenuItem)form.GetType().GetField(item, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         /// <summary>Performs the named item of the entry screen or the HUD as the game does when it is chosen in the game window (no frame after it).</summary>

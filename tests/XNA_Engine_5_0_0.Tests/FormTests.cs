@@ -44,6 +44,21 @@ namespace XNA_Engine_5_0_0.Tests
 
                 builder.Close();
                 Assert.Null(overview.ConversationBuilder);
+
+                game.ScenarioLanguage = "Dutch"; // as the LangNL item does
+                game.ResetTheSystem();
+                Invoke(game.AuthoringTools, "convoBuilderToolStripMenuItem_Click");
+                TestGame.Frames(game, 1);
+                builder = game.AuthoringTools.ConversationBuilder;
+                Invoke(builder, "NewConvoButton_Click");
+                TestGame.Frames(game, 2);
+                Get<TextBox>(builder.ConvoCreate, "textBox1").Text = "Intro";
+                Assert.Equal("Overwite?", Answer("Yes", () => Click(game, Get<Button>(builder.ConvoCreate, "CreateConvo"))));
+                foreach (string language in game.SupportedLanguages)
+                {
+                    ConversationData data = DataManager.LoadPathStorage<ConversationData>("Xml\\" + language + "\\Scenario5\\CovoData.xml");
+                    Assert.Equal("DefaultHub", data.Conversations.Single(c => c.ConvoName == "Intro").ConvoEntryHub); // the old one gone in every language
+                }
             }
         }
 
@@ -283,6 +298,24 @@ namespace XNA_Engine_5_0_0.Tests
             FieldInfo info = form.GetType().GetField(field, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
             Assert.True(info != null, form.GetType().Name + " has no field " + field);
             return (T)info.GetValue(form);
+        }
+
+        /// <summary>Runs an action, answering with the named button any message box it shows; gives the box's title, or null when none showed.</summary>
+        internal static string Answer(string button, Action action)
+        {
+            string title = null;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (o, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
+                if (box == null) return;
+                title = box.Text;
+                box.Controls.OfType<Button>().First(b => b.Text == button).PerformClick();
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+            return title;
         }
 
         internal static void Click(Game1 game, Button button)

@@ -30,13 +30,13 @@ namespace XNA_Engine_5_0_0
 
         public void Initialise()
         {
-            PopulatePropertyFields();
-
             if (Game.ConvoManager.ConversationData.Conversations == null ||
                 Game.ConvoManager.ConversationData.Conversations.Count() == 0)
             {
                 return;
             }
+
+            PopulatePropertyFields();
 
             CurrentConversation = Game.ConvoManager.ConversationData.Conversations[0];
             SelectConvoBox.SelectedItem = CurrentConversation.ConvoName;
@@ -104,7 +104,7 @@ namespace XNA_Engine_5_0_0
             {
                 EntryHubSelectBox.SelectedItem = CurrentConversation.ConvoEntryHub;
             }
-            else
+            else if (EntryHubSelectBox.Items.Count != 0)
             {
                 EntryHubSelectBox.SelectedItem = EntryHubSelectBox.Items[0].ToString();
             }

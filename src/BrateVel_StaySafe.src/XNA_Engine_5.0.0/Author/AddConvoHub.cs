@@ -115,7 +115,7 @@ namespace XNA_Engine_5_0_0
             bool hubNameTextTest = hubName != "";
             bool hubIDTextTest = HubID.Text != "";
 
-            if (!hubNameTest && !hubIDTest)
+            if (!hubNameTest && !hubIDTest && hubNameTextTest)
             {
                 ConversationHub hub = new ConversationHub();
                 hub.HubName = HubName.Text;

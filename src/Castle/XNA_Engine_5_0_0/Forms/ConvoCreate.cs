@@ -120,12 +120,19 @@ namespace XNA_Engine_5_0_0
                                     convoData.Value.Conversations.RemoveAt(i);
                                     String convoLoc = "Xml\\" + convoData.Key + "\\" + Game.ScenarioLocation + "\\CovoData.xml";
                                     DataManager.SavePathStorage(convoData.Value, convoLoc);
-                                    Game.ConvoManager.SaveAndReloadData();
+                                    Game.ConvoManager.LoadConversations(); // saving the loaded language here would write the removed conversation back
                                 }
                             }
                         }
                     }
-                    catch (Exception) { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show("The existing conversation could not be removed: " + ex.Message, "Overwrite Error");
+                        return;
+                    }
+                    parent.CreateNewConversation(ConvoName);
+                    this.Close();
+                    parent.ConvoCreate = null;
                 }
             }
         }

@@ -404,6 +404,10 @@ namespace XNA_Engine_5_0_0
                 }
                 else
                 {
+                    // the logic is listed above: the boxes still start on None for adding more
+                    GoToBox.SelectedItem = "None";
+                    ScreenSelectBox.SelectedItem = "None";
+                    ConvoSelectBox.SelectedItem = "None";
                 }
             }
         }
@@ -433,6 +437,10 @@ namespace XNA_Engine_5_0_0
             }
             else
             {
+                // the logic is listed above: the boxes still start on None for adding more
+                GoToBox.SelectedItem = "None";
+                ScreenSelectBox.SelectedItem = "None";
+                ConvoSelectBox.SelectedItem = "None";
             }
         }
 
@@ -661,7 +669,7 @@ namespace XNA_Engine_5_0_0
                 error += "Condition Selection ";
             }
 
-            if (ValueInputBox.Text == null || ValueInputBox.Text == String.Empty || ValueInputBox.Text == "")
+            if (ValueInputBox.Text == null || ValueInputBox.Text == String.Empty || ValueInputBox.Text == "" || ValueInputBox.Text.Contains(","))
             {
                 error += "Value ";
             }
@@ -727,9 +735,9 @@ namespace XNA_Engine_5_0_0
                         Game.ConvoManager.CurrentConversationHub.HubLogic = new List<string>();
                     }
 
-                    LogicListBox.Items.Add("Combi2," + logic);
+                    LogicListBox.Items.Add("Combi1," + logic);
 
-                    Game.ConvoManager.CurrentConversationHub.HubLogic.Add("Combi2," + logic);
+                    Game.ConvoManager.CurrentConversationHub.HubLogic.Add("Combi1," + logic);
 
                     Debug.WriteLine("Updating Logic for Hub: " + Game.ConvoManager.CurrentConversationHub.HubName);
                 }
@@ -758,7 +766,7 @@ namespace XNA_Engine_5_0_0
                 error += "Condition Selection ";
             }
 
-            if (ValueInputBox2.Text == null || ValueInputBox2.Text == String.Empty || ValueInputBox2.Text == "")
+            if (ValueInputBox2.Text == null || ValueInputBox2.Text == String.Empty || ValueInputBox2.Text == "" || ValueInputBox2.Text.Contains(","))
             {
                 error += "Value ";
             }
@@ -920,6 +928,7 @@ namespace XNA_Engine_5_0_0
             // 
             // GoToBox
             // 
+            this.GoToBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.GoToBox.FormattingEnabled = true;
             this.GoToBox.Location = new System.Drawing.Point(11, 115);
             this.GoToBox.Name = "GoToBox";
@@ -967,6 +976,7 @@ namespace XNA_Engine_5_0_0
             // 
             // ScreenSelectBox
             // 
+            this.ScreenSelectBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.ScreenSelectBox.FormattingEnabled = true;
             this.ScreenSelectBox.Location = new System.Drawing.Point(11, 34);
             this.ScreenSelectBox.Name = "ScreenSelectBox";
@@ -994,6 +1004,7 @@ namespace XNA_Engine_5_0_0
             // 
             // ConvoSelectBox
             // 
+            this.ConvoSelectBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.ConvoSelectBox.FormattingEnabled = true;
             this.ConvoSelectBox.Location = new System.Drawing.Point(11, 75);
             this.ConvoSelectBox.Name = "ConvoSelectBox";
@@ -1057,6 +1068,7 @@ namespace XNA_Engine_5_0_0
             // 
             // OutputSelectBox
             // 
+            this.OutputSelectBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.OutputSelectBox.FormattingEnabled = true;
             this.OutputSelectBox.Location = new System.Drawing.Point(265, 48);
             this.OutputSelectBox.Name = "OutputSelectBox";
@@ -1074,6 +1086,7 @@ namespace XNA_Engine_5_0_0
             // 
             // FunctionSelectBox
             // 
+            this.FunctionSelectBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.FunctionSelectBox.FormattingEnabled = true;
             this.FunctionSelectBox.Location = new System.Drawing.Point(137, 48);
             this.FunctionSelectBox.Name = "FunctionSelectBox";
@@ -1101,6 +1114,7 @@ namespace XNA_Engine_5_0_0
             // 
             // ConditionSelectBox
             // 
+            this.ConditionSelectBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.ConditionSelectBox.FormattingEnabled = true;
             this.ConditionSelectBox.Location = new System.Drawing.Point(277, 21);
             this.ConditionSelectBox.Name = "ConditionSelectBox";
@@ -1118,6 +1132,7 @@ namespace XNA_Engine_5_0_0
             // 
             // PropertySelectBox
             // 
+            this.PropertySelectBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.PropertySelectBox.FormattingEnabled = true;
             this.PropertySelectBox.Location = new System.Drawing.Point(166, 21);
             this.PropertySelectBox.Name = "PropertySelectBox";
@@ -1144,6 +1159,7 @@ namespace XNA_Engine_5_0_0
             // 
             // ActorSelectBox
             // 
+            this.ActorSelectBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.ActorSelectBox.FormattingEnabled = true;
             this.ActorSelectBox.Location = new System.Drawing.Point(27, 21);
             this.ActorSelectBox.Name = "ActorSelectBox";
@@ -1269,6 +1285,7 @@ namespace XNA_Engine_5_0_0
             // 
             // ConditionSelectBox2
             // 
+            this.ConditionSelectBox2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.ConditionSelectBox2.FormattingEnabled = true;
             this.ConditionSelectBox2.Location = new System.Drawing.Point(134, 60);
             this.ConditionSelectBox2.Name = "ConditionSelectBox2";
@@ -1286,6 +1303,7 @@ namespace XNA_Engine_5_0_0
             // 
             // PropertySelectBox2
             // 
+            this.PropertySelectBox2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.PropertySelectBox2.FormattingEnabled = true;
             this.PropertySelectBox2.Location = new System.Drawing.Point(13, 60);
             this.PropertySelectBox2.Name = "PropertySelectBox2";
@@ -1312,6 +1330,7 @@ namespace XNA_Engine_5_0_0
             // 
             // ActorSelectBox2
             // 
+            this.ActorSelectBox2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.ActorSelectBox2.FormattingEnabled = true;
             this.ActorSelectBox2.Location = new System.Drawing.Point(58, 34);
             this.ActorSelectBox2.Name = "ActorSelectBox2";

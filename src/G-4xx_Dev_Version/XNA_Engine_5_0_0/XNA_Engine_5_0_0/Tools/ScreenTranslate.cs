@@ -44,6 +44,13 @@ namespace XNA_Engine_5_0_0
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                Game.ScreenManager.ScreenChangedEvent -= new ScreenManager.ScreenChangedEventHandler(ScreenManager_ScreenChangedEvent);
+                Game.ScreenManager.ItemChangedEvent -= new ScreenManager.ItemChangedEventHandler(ScreenManager_ItemChangedEvent);
+                Game.ConvoManager.ConvoChangedEvent -= new ConvoManager.ConvoChangedEventHandler(ConvoManager_ConvoChangedEvent);
+                Game.ConvoManager.HubChangedEvent -= new ConvoManager.HubChangedEventHandler(ConvoManager_HubChangedEvent);
+            }
             base.Dispose(disposing);
         }
 
@@ -275,7 +282,7 @@ namespace XNA_Engine_5_0_0
 
         private void ScreenManager_ItemChangedEvent(ScreenItem item)
         {
-            System.Diagnostics.Debug.WriteLine(NaturalItem.name);
+            System.Diagnostics.Debug.WriteLine(item.name);
             NaturalItem = item;
         }
 
@@ -335,6 +342,7 @@ namespace XNA_Engine_5_0_0
                 System.Diagnostics.Debug.WriteLine("Error Initialising Data");
                 System.Diagnostics.Debug.WriteLine(e.Message.ToString());
             }
+            Game.ScreenManager.ScreenChangedEvent -= new ScreenManager.ScreenChangedEventHandler(ScreenManager_ScreenChangedEvent);
             Game.ScreenManager.ScreenChangedEvent += new ScreenManager.ScreenChangedEventHandler(ScreenManager_ScreenChangedEvent);
         }
 

@@ -56,7 +56,7 @@ namespace XNA_Engine_5_0_0
                 }
             }
 
-            ScreenSelectBox.SelectedItem = ScreenSelectBox.Items[0];
+            if (ScreenSelectBox.Items.Count != 0) ScreenSelectBox.SelectedItem = ScreenSelectBox.Items[0];
         }
 
         private void PopulateConvos()
@@ -74,7 +74,7 @@ namespace XNA_Engine_5_0_0
                 }
             }
 
-            ConvoSelectBox.SelectedItem = ConvoSelectBox.Items[0];
+            if (ConvoSelectBox.Items.Count != 0) ConvoSelectBox.SelectedItem = ConvoSelectBox.Items[0];
 
             try
             {
@@ -109,7 +109,7 @@ namespace XNA_Engine_5_0_0
                 }
             }
 
-            HubSelectBox.SelectedItem = HubSelectBox.Items[0];
+            if (HubSelectBox.Items.Count != 0) HubSelectBox.SelectedItem = HubSelectBox.Items[0];
         }
 
         private void AddScreenCondition_Click(object sender, EventArgs e)
@@ -246,7 +246,7 @@ namespace XNA_Engine_5_0_0
                 }
             }
 
-            HubSelectBox.SelectedItem = HubSelectBox.Items[0];
+            if (HubSelectBox.Items.Count != 0) HubSelectBox.SelectedItem = HubSelectBox.Items[0];
         }
     }
 
