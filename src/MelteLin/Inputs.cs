@@ -1297,6 +1297,7 @@ namespace XNA_Engine_5_0_0
         {
             System.Diagnostics.Debug.WriteLine("De-Activating model: " + outA);
             int id = Game.EnviroManager.GetEnviroModelListIdByName(outA);
+            if (id == -1) { return; }
             Game.EnviroManager.CurrentEnvironment.EnviroModels[id].Active = false;
         }
 
