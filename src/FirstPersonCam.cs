@@ -101,11 +101,11 @@ namespace XNA_Engine_5_0_0
 
                 Player.Visible = false;
                 Player.Rotation = new Vector3(Player.Rotation.X, Yaw - 180, Player.Rotation.Z);
-                Matrix matrix1 = Matrix.CreateFromYawPitchRoll(MathHelper.ToRadians(Player.Rotation.Y), MathHelper.ToRadians(Pitch - 45f), 0f);
-                Vector3 vector1 = Vector3.Transform(Vector3.Forward, matrix1);
-                Target = Position + vector1;
-                Vector3 vector4 = Vector3.Transform(Vector3.Up, matrix1);
-                View = Matrix.CreateLookAt(Position, Target, vector4);
+                Matrix rotation = Matrix.CreateFromYawPitchRoll(MathHelper.ToRadians(Player.Rotation.Y), MathHelper.ToRadians(Pitch - 45f), 0f);
+                Vector3 forward = Vector3.Transform(Vector3.Forward, rotation);
+                Target = Position + forward;
+                Vector3 up = Vector3.Transform(Vector3.Up, rotation);
+                View = Matrix.CreateLookAt(Position, Target, up);
 			}
 			catch (System.Exception e)
 			{

@@ -74,14 +74,14 @@ namespace XNA_Engine_5_0_0
 
         public void UpdateMatricies(GameTime gameTime)
         {
-            Matrix matrix1 = Matrix.CreateFromYawPitchRoll(this.Yaw, this.Pitch, 0f);
-            this.Translation = Vector3.Transform(this.Translation, matrix1);
+            Matrix rotation = Matrix.CreateFromYawPitchRoll(this.Yaw, this.Pitch, 0f);
+            this.Translation = Vector3.Transform(this.Translation, rotation);
             this.Position += this.Translation;
             this.Translation = Vector3.Zero;
-            Vector3 vector1 = Vector3.Transform(Vector3.Forward, matrix1);
-            this.Target = this.Position + vector1;
-            Vector3 vector4 = Vector3.Transform(Vector3.Up, matrix1);
-            this.View = Matrix.CreateLookAt(this.Position, this.Target, vector4);
+            Vector3 forward = Vector3.Transform(Vector3.Forward, rotation);
+            this.Target = this.Position + forward;
+            Vector3 up = Vector3.Transform(Vector3.Up, rotation);
+            this.View = Matrix.CreateLookAt(this.Position, this.Target, up);
         }
 
         public void UpdateMovement(GameTime gameTime)
@@ -92,28 +92,28 @@ namespace XNA_Engine_5_0_0
             {
                 return;
             }
-            float single1 = ((float) this.amState.X) - this.mState.X;
-            float single2 = ((float) this.amState.Y) - this.mState.Y;
-            this.Rotate(single1 * 0.01f, single2 * 0.01f);
-            Vector3 vector1 = Vector3.Zero;
+            float deltaX = ((float) this.amState.X) - this.mState.X;
+            float deltaY = ((float) this.amState.Y) - this.mState.Y;
+            this.Rotate(deltaX * 0.01f, deltaY * 0.01f);
+            Vector3 movement = Vector3.Zero;
             if (this.kState.IsKeyDown(Keys.W))
             {
-                vector1 += Vector3.Forward;
+                movement += Vector3.Forward;
             }
             if (this.kState.IsKeyDown(Keys.S))
             {
-                vector1 += Vector3.Backward;
+                movement += Vector3.Backward;
             }
             if (this.kState.IsKeyDown(Keys.A))
             {
-                vector1 += Vector3.Left;
+                movement += Vector3.Left;
             }
             if (this.kState.IsKeyDown(Keys.D))
             {
-                vector1 += Vector3.Right;
+                movement += Vector3.Right;
             }
-            vector1 *= 1f * ((float) gameTime.ElapsedGameTime.TotalMilliseconds);
-            this.Move(vector1);
+            movement *= 1f * ((float) gameTime.ElapsedGameTime.TotalMilliseconds);
+            this.Move(movement);
             this.amState = this.mState;
             this.akState = this.kState;
         }
