@@ -27,7 +27,6 @@ namespace XNA_Engine_5_0_0
                 foreach (var playerBox in Player.GetOOBBoxBounds())
                 {
                     //Set as new vars for safe refs
-                    var modelName = modelBox.Key;
                     var mBox = modelBox.Value;
                     var pBox = playerBox.Value;
 
@@ -82,7 +81,6 @@ namespace XNA_Engine_5_0_0
                 foreach (var playerBox in Player.GetOOBBoxBounds())
                 {
                     //Set as new vars for safe refs
-                    var modelName = modelBox.Key;
                     var mBox = modelBox.Value;
 
                     var pBox = playerBox.Value;
