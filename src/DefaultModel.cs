@@ -221,25 +221,23 @@ namespace XNA_Engine_5_0_0
             debugBox = true;
             debugSphere = true;
             isOrientatedBox = true;
-            Dictionary<string, object> boct = (Dictionary<string, object>)Model.Tag;
+            Dictionary<string, object> tag = (Dictionary<string, object>)Model.Tag;
             isOrientatedBox = true;
-            sphereDictionary = (Dictionary<string, BoundingSphere>)boct["NamedSpheres"];
-            boxDictionary = (Dictionary<string, BoundingBox>)boct["NamedBoxes"];
-            masterSphere = (BoundingSphere)boct["MasterSphere"];
-            masterBox = (BoundingBox)boct["MasterBox"];
+            sphereDictionary = (Dictionary<string, BoundingSphere>)tag["NamedSpheres"];
+            boxDictionary = (Dictionary<string, BoundingBox>)tag["NamedBoxes"];
+            masterSphere = (BoundingSphere)tag["MasterSphere"];
+            masterBox = (BoundingBox)tag["MasterBox"];
             boxCollisionEnabled = new Dictionary<string, bool>();
-            vertices = (Vector3[])boct["Vertices"];
-            namedVertices = (Dictionary<string, Vector3[]>)boct["NamedVertices"];
+            vertices = (Vector3[])tag["Vertices"];
+            namedVertices = (Dictionary<string, Vector3[]>)tag["NamedVertices"];
             foreach(var boxes in boxDictionary.Keys)
             {
-                var b = (string)boxes;
-                boxCollisionEnabled.Add(b, true);
+                boxCollisionEnabled.Add(boxes, true);
             }
             sphereCollisionEnabled = new Dictionary<string, bool>();
             foreach (var spheres in sphereDictionary.Keys)
             {
-                var b = (string)spheres;
-                sphereCollisionEnabled.Add(b, true);
+                sphereCollisionEnabled.Add(spheres, true);
             }
 
         }
@@ -338,7 +336,6 @@ namespace XNA_Engine_5_0_0
             if (Model.Tag == null) return;
 
             Game.debugDraw.Begin(Game.CameraManager.CurrentCamera.View, Game.CameraManager.CurrentCamera.Projection);
-            Dictionary<string, object> boct = (Dictionary<string, object>)Model.Tag;
            
             if (debugSphere)
             {
@@ -393,9 +390,8 @@ namespace XNA_Engine_5_0_0
             {
 
                 
-                foreach (var envmodels in Game.EnviroManager.CurrentEnvironment.EnviroModels)
+                foreach (var mm in Game.EnviroManager.CurrentEnvironment.EnviroModels)
                 {
-                        var mm = (DefaultModel)envmodels;
                         if (mm.Name != this.Name)
                         {
                             mm.sphereCollisionColor = Color.Red;
@@ -423,9 +419,8 @@ namespace XNA_Engine_5_0_0
             try
             {
 
-                foreach (var envmodels in Game.EnviroManager.CurrentEnvironment.EnviroModels)
+                foreach (var mm in Game.EnviroManager.CurrentEnvironment.EnviroModels)
                 {
-                        var mm = (DefaultModel)envmodels;
                         if (mm.Name != this.Name)
                         {
                             mm.boxCollisionColor = Color.Red;
@@ -544,9 +539,7 @@ namespace XNA_Engine_5_0_0
             RotationMatrix_Z = Matrix.CreateRotationZ(MathHelper.ToRadians(Rotation.Z));
             ScalarMatrix = Matrix.CreateScale(Scale);
 
-            Matrix scale = ScalarMatrix;
-
-              World = scale * RotationMatrix_X * RotationMatrix_Y * RotationMatrix_Z * PositionMatrix;
+              World = ScalarMatrix * RotationMatrix_X * RotationMatrix_Y * RotationMatrix_Z * PositionMatrix;
         }
 
 
