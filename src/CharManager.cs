@@ -48,9 +48,7 @@ namespace XNA_Engine_5_0_0
         #region Save/Export
         public void SaveCharacterData()
         {
-            CharacterData data = new CharacterData();
-            data = this.CharacterData;
-            DataManager.SavePathStorage(data, DataFileName);
+            DataManager.SavePathStorage(this.CharacterData, DataFileName);
         }
         #endregion
 
