@@ -12,7 +12,7 @@ namespace XNA_Engine_5_0_0
 	public class CameraManager
 	{
 		public string DataFileName = "Xml/CameraData.xml";
-		public delegate void CameraChangedEventHandler(DefaultCamera screen);
+		public delegate void CameraChangedEventHandler(DefaultCamera camera);
 		public event CameraChangedEventHandler CameraChangedEvent;
 
 		private CameraData cameraData;
