@@ -221,7 +221,7 @@ namespace XNA_Engine_5_0_0
         /// <returns>the width divided by the height of the viewport</returns>
         public float GetAspectRatio()
         {
-            return (float)Game.graphics.GraphicsDevice.Viewport.Width / (float)Game.graphics.GraphicsDevice.Viewport.Height;
+            return (float)Game.graphics.GraphicsDevice.Viewport.Width / Game.graphics.GraphicsDevice.Viewport.Height;
         }
 
         /// <summary>

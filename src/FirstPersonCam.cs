@@ -52,8 +52,8 @@ namespace XNA_Engine_5_0_0
             {
                 if (this.mState.X < this.Game.graphics.GraphicsDevice.Viewport.Width - 10 && mState.X > 0 && mState.Y < this.Game.graphics.GraphicsDevice.Viewport.Height && mState.Y > 0)
                 {
-                    float Width = (float)Game.graphics.GraphicsDevice.Viewport.Width;
-                    float Height = (float)Game.graphics.GraphicsDevice.Viewport.Height;
+                    float Width = Game.graphics.GraphicsDevice.Viewport.Width;
+                    float Height = Game.graphics.GraphicsDevice.Viewport.Height;
                     DeltaX = mState.X;
                     DeltaX = (int)(Width / 2f - DeltaX);
                     this.Yaw += DeltaX;
