@@ -1161,16 +1161,16 @@ namespace XNA_Engine_5_0_0
             #region Check Hidden Hub Items
             //this area deals with the hidden spoke items, if they are not visable then reduce the count of the current tab order so it only includes visable items
             //otherwise the user will be able to select an invisable interface element
-            int HubHidden = 0;
+            int HubVisible = 0;
             if (game.ConvoManager.CurrentConversationHub != null)
             foreach (HubItem hItem in game.ConvoManager.CurrentConversationHub.HubItems)
             {
                 if (hItem.Item != null && hItem.Item.IsVisible == true)
                 {
-                    HubHidden++;
+                    HubVisible++;
                 }
             }
-            if (game.ScreenManager.CurrentScreen.Name == "HUD" && HubHidden == 0)
+            if (game.ScreenManager.CurrentScreen.Name == "HUD" && HubVisible == 0)
             {
                 return;
             }
@@ -1283,16 +1283,16 @@ namespace XNA_Engine_5_0_0
             //if there are no entries in the tab order then just skip this altogether
             if (CurrentScreen.TabOrder == null || CurrentScreen.TabOrder.Count() < 1) return;
             #region Check Hidden Hub Items
-            int HubHidden = 0;
+            int HubVisible = 0;
             if (game.ConvoManager.CurrentConversationHub != null)
             foreach (HubItem hItem in game.ConvoManager.CurrentConversationHub.HubItems)
             {
                 if (hItem.Item != null && hItem.Item.IsVisible == true)
                 {
-                    HubHidden++;
+                    HubVisible++;
                 }
             }
-            if (game.ScreenManager.CurrentScreen.Name == "HUD" && HubHidden == 0)
+            if (game.ScreenManager.CurrentScreen.Name == "HUD" && HubVisible == 0)
             {
                 return;
             }
