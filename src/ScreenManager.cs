@@ -976,9 +976,7 @@ namespace XNA_Engine_5_0_0
                                         {
                                             if (SelectedItem.text.Length >= 1)
                                             {
-                                                string temp = SelectedItem.text.Remove(SelectedItem.text.Length - 1, 1);
-
-                                                SelectedItem.text = temp;
+                                                SelectedItem.text = SelectedItem.text.Remove(SelectedItem.text.Length - 1, 1);
                                             }
                                         }
                                         catch (IndexOutOfRangeException error)
@@ -992,9 +990,7 @@ namespace XNA_Engine_5_0_0
                                         {
                                             if (SelectedItem.text.Length >= 1)
                                             {
-                                                string temp = SelectedItem.text.Remove(SelectedItem.text.Length - 1, 1);
-
-                                                SelectedItem.text = temp;
+                                                SelectedItem.text = SelectedItem.text.Remove(SelectedItem.text.Length - 1, 1);
                                             }
                                         }
                                         catch (IndexOutOfRangeException error)
@@ -1182,8 +1178,7 @@ namespace XNA_Engine_5_0_0
                 List<ScreenItem> items = new List<ScreenItem>();
                 foreach (ScreenItem tabItem in CurrentScreen.TabOrder)
                 {
-                    ScreenItem item = tabItem;
-                    items.Add(item);
+                    items.Add(tabItem);
                 }
                 if (items.Count() < 1) return;
                    
@@ -1304,8 +1299,7 @@ namespace XNA_Engine_5_0_0
                 List<ScreenItem> items = new List<ScreenItem>();
                 foreach (ScreenItem tabItem in CurrentScreen.TabOrder)
                 {
-                    ScreenItem item = tabItem;
-                    items.Add(item);
+                    items.Add(tabItem);
                 }
                 #region Check Hidden Hub Items
                 if (game.ScreenManager.CurrentScreen.Name == "HUD")
@@ -1720,24 +1714,22 @@ namespace XNA_Engine_5_0_0
 
             foreach (DummyScreen screen in ScreenData.ScreenList)
             {
-                DummyScreen NewScreen = screen;
-                ScreenIdDictionary.Add(NewScreen.ScreenID, NewScreen);
-                ScreenNameDictionary.Add(NewScreen.Name, NewScreen);
+                ScreenIdDictionary.Add(screen.ScreenID, screen);
+                ScreenNameDictionary.Add(screen.Name, screen);
             }
             #region Bindings
             PopulateTextureDictionary();
 
             foreach (DummyScreen screen in ScreenData.ScreenList)
             {
-                DummyScreen NewScreen = screen;
-                if (NewScreen.TabOrder == null || NewScreen.TabOrder.Count < 1)
+                if (screen.TabOrder == null || screen.TabOrder.Count < 1)
                 {
-                    if (NewScreen.TabOrder == null) { NewScreen.TabOrder = new List<ScreenItem>(); }
-                    foreach (ScreenItem item in NewScreen.ItemData)
+                    if (screen.TabOrder == null) { screen.TabOrder = new List<ScreenItem>(); }
+                    foreach (ScreenItem item in screen.ItemData)
                     {
                         if (item.type == ElementType.Button || item.type == ElementType.Input)
                         {
-                            NewScreen.TabOrder.Add(item);
+                            screen.TabOrder.Add(item);
                         }
                         
                     }
