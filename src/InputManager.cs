@@ -929,19 +929,19 @@ namespace XNA_Engine_5_0_0
             string ActionAInputC = tempActionA[9];
             string ActionAInputD = tempActionA[10];
 
-            int TameActionAL_X;
-            if (tempActionA[11] != "null") { TameActionAL_X = Convert.ToInt32(tempActionA[11]); } else { TameActionAL_X = 0; }
-            int TameActionAL_Y;
-            if (tempActionA[12] != "null") { TameActionAL_Y = Convert.ToInt32(tempActionA[12]); } else { TameActionAL_Y = 0; }
-            int TameActionAL_Z;
-            if (tempActionA[13] != "null") { TameActionAL_Z = Convert.ToInt32(tempActionA[13]); } else { TameActionAL_Z = 0; }
+            int locationX;
+            if (tempActionA[11] != "null") { locationX = Convert.ToInt32(tempActionA[11]); } else { locationX = 0; }
+            int locationY;
+            if (tempActionA[12] != "null") { locationY = Convert.ToInt32(tempActionA[12]); } else { locationY = 0; }
+            int locationZ;
+            if (tempActionA[13] != "null") { locationZ = Convert.ToInt32(tempActionA[13]); } else { locationZ = 0; }
 
-            int TameActionAR_X;
-            if (tempActionA[14] != "null") { TameActionAR_X = Convert.ToInt32(tempActionA[14]); } else { TameActionAR_X = 0; }
-            int TameActionAR_Y;
-            if (tempActionA[15] != "null") { TameActionAR_Y = Convert.ToInt32(tempActionA[15]); } else { TameActionAR_Y = 0; }
-            int TameActionAR_Z;
-            if (tempActionA[16] != "null") { TameActionAR_Z = Convert.ToInt32(tempActionA[16]); } else { TameActionAR_Z = 0; }
+            int rotationX;
+            if (tempActionA[14] != "null") { rotationX = Convert.ToInt32(tempActionA[14]); } else { rotationX = 0; }
+            int rotationY;
+            if (tempActionA[15] != "null") { rotationY = Convert.ToInt32(tempActionA[15]); } else { rotationY = 0; }
+            int rotationZ;
+            if (tempActionA[16] != "null") { rotationZ = Convert.ToInt32(tempActionA[16]); } else { rotationZ = 0; }
 
             switch (function)
             {
@@ -982,7 +982,7 @@ namespace XNA_Engine_5_0_0
             else { }
 
             GetPlayerModel();
-            Vector3 tVector = new Vector3(TameActionAL_X, TameActionAL_Y, TameActionAL_Z);
+            Vector3 tVector = new Vector3(locationX, locationY, locationZ);
             if (tVector != Vector3.Zero)
             {
                 Player.Position = tVector;
@@ -998,7 +998,7 @@ namespace XNA_Engine_5_0_0
             Player.Position = tVector;
             TempLocation = tVector;
 
-            Vector3 tVectorR = new Vector3(TameActionAR_X, TameActionAR_Y, TameActionAR_Z);
+            Vector3 tVectorR = new Vector3(rotationX, rotationY, rotationZ);
             if (tVectorR != Vector3.Zero)
             {
                 Player.Rotation = tVectorR;
@@ -1029,19 +1029,19 @@ namespace XNA_Engine_5_0_0
             string ActionAInputC = tempActionA[9];
             string ActionAInputD = tempActionA[10];
 
-            int TameActionAL_X;
-            if (tempActionA[11] != "null") { TameActionAL_X = Convert.ToInt32(tempActionA[11]); } else { TameActionAL_X = 0; }
-            int TameActionAL_Y;
-            if (tempActionA[12] != "null") { TameActionAL_Y = Convert.ToInt32(tempActionA[12]); } else { TameActionAL_Y = 0; }
-            int TameActionAL_Z;
-            if (tempActionA[13] != "null") { TameActionAL_Z = Convert.ToInt32(tempActionA[13]); } else { TameActionAL_Z = 0; }
+            int locationX;
+            if (tempActionA[11] != "null") { locationX = Convert.ToInt32(tempActionA[11]); } else { locationX = 0; }
+            int locationY;
+            if (tempActionA[12] != "null") { locationY = Convert.ToInt32(tempActionA[12]); } else { locationY = 0; }
+            int locationZ;
+            if (tempActionA[13] != "null") { locationZ = Convert.ToInt32(tempActionA[13]); } else { locationZ = 0; }
 
-            int TameActionAR_X;
-            if (tempActionA[14] != "null") { TameActionAR_X = Convert.ToInt32(tempActionA[14]); } else { TameActionAR_X = 0; }
-            int TameActionAR_Y;
-            if (tempActionA[15] != "null") { TameActionAR_Y = Convert.ToInt32(tempActionA[15]); } else { TameActionAR_Y = 0; }
-            int TameActionAR_Z;
-            if (tempActionA[16] != "null") { TameActionAR_Z = Convert.ToInt32(tempActionA[16]); } else { TameActionAR_Z = 0; }
+            int rotationX;
+            if (tempActionA[14] != "null") { rotationX = Convert.ToInt32(tempActionA[14]); } else { rotationX = 0; }
+            int rotationY;
+            if (tempActionA[15] != "null") { rotationY = Convert.ToInt32(tempActionA[15]); } else { rotationY = 0; }
+            int rotationZ;
+            if (tempActionA[16] != "null") { rotationZ = Convert.ToInt32(tempActionA[16]); } else { rotationZ = 0; }
 
             switch (function)
             {
@@ -1082,7 +1082,7 @@ namespace XNA_Engine_5_0_0
             else { }
 
             GetPlayerModel();
-            Vector3 tVector = new Vector3(TameActionAL_X, TameActionAL_Y, TameActionAL_Z);
+            Vector3 tVector = new Vector3(locationX, locationY, locationZ);
             if (tVector != Vector3.Zero)
             {
                 Player.Position = tVector;
@@ -1098,7 +1098,7 @@ namespace XNA_Engine_5_0_0
             Player.Position = tVector;
             TempLocation = tVector;
 
-            Vector3 tVectorR = new Vector3(TameActionAR_X, TameActionAR_Y, TameActionAR_Z);
+            Vector3 tVectorR = new Vector3(rotationX, rotationY, rotationZ);
             if (tVectorR != Vector3.Zero)
             {
                 Player.Rotation = tVectorR;
