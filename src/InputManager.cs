@@ -668,10 +668,6 @@ namespace XNA_Engine_5_0_0
                         break;
                 }
 
-                string[] tempLogic1;
-
-                tempLogic1 = logic;
-
                 if (bWithinCondition)
                 {
                     switch (buttonID)
@@ -679,32 +675,32 @@ namespace XNA_Engine_5_0_0
                         case "Action A":
                         case "ActionA":
                             Action_A_Set = true;
-                            ActionA = tempLogic1;
+                            ActionA = logic;
                             break;
                         case "Action B":
                         case "ActionB":
                             Action_B_Set = true;
-                            ActionB = tempLogic1;
+                            ActionB = logic;
                             break;
                         case "Action C":
                         case "ActionC":
                             Action_C_Set = true;
-                            ActionC = tempLogic1;
+                            ActionC = logic;
                             break;
                         case "Action D":
                         case "ActionD":
                             Action_D_Set = true;
-                            ActionD = tempLogic1;
+                            ActionD = logic;
                             break;
                         case "Auto":
                             System.Diagnostics.Debug.WriteLine("Auto trigger");
                             AutoAction_Set = true;
-                            AutoAction = tempLogic1;
+                            AutoAction = logic;
                             break;
                         case "auto":
                             System.Diagnostics.Debug.WriteLine("Auto trigger");
                             AutoAction_Set = true;
-                            AutoAction = tempLogic1;
+                            AutoAction = logic;
                             break;
                     }
                 }
