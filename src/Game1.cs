@@ -381,8 +381,6 @@ namespace XNA_Engine_5_0_0
         {
             if (ScreenManager.LoadingScreenData) return;
 
-            string InputMessage = string.Empty;
-
             if (GamePad.GetState(PlayerIndex.One).Buttons.Back == ButtonState.Pressed)
                 this.Exit();
 
