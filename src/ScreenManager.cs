@@ -976,9 +976,7 @@ namespace XNA_Engine_5_0_0
                                         {
                                             if (SelectedItem.text.Length >= 1)
                                             {
-                                                string temp = SelectedItem.text.Remove(SelectedItem.text.Length - 1, 1);
-
-                                                SelectedItem.text = temp;
+                                                SelectedItem.text = SelectedItem.text.Remove(SelectedItem.text.Length - 1, 1);
                                             }
                                         }
                                         catch (IndexOutOfRangeException error)
@@ -992,9 +990,7 @@ namespace XNA_Engine_5_0_0
                                         {
                                             if (SelectedItem.text.Length >= 1)
                                             {
-                                                string temp = SelectedItem.text.Remove(SelectedItem.text.Length - 1, 1);
-
-                                                SelectedItem.text = temp;
+                                                SelectedItem.text = SelectedItem.text.Remove(SelectedItem.text.Length - 1, 1);
                                             }
                                         }
                                         catch (IndexOutOfRangeException error)
@@ -1161,16 +1157,16 @@ namespace XNA_Engine_5_0_0
             #region Check Hidden Hub Items
             //this area deals with the hidden spoke items, if they are not visable then reduce the count of the current tab order so it only includes visable items
             //otherwise the user will be able to select an invisable interface element
-            int HubHidden = 0;
+            int HubVisible = 0;
             if (game.ConvoManager.CurrentConversationHub != null)
             foreach (HubItem hItem in game.ConvoManager.CurrentConversationHub.HubItems)
             {
                 if (hItem.Item != null && hItem.Item.IsVisible == true)
                 {
-                    HubHidden++;
+                    HubVisible++;
                 }
             }
-            if (game.ScreenManager.CurrentScreen.Name == "HUD" && HubHidden == 0)
+            if (game.ScreenManager.CurrentScreen.Name == "HUD" && HubVisible == 0)
             {
                 return;
             }
@@ -1182,8 +1178,7 @@ namespace XNA_Engine_5_0_0
                 List<ScreenItem> items = new List<ScreenItem>();
                 foreach (ScreenItem tabItem in CurrentScreen.TabOrder)
                 {
-                    ScreenItem item = tabItem;
-                    items.Add(item);
+                    items.Add(tabItem);
                 }
                 if (items.Count() < 1) return;
                    
@@ -1283,16 +1278,16 @@ namespace XNA_Engine_5_0_0
             //if there are no entries in the tab order then just skip this altogether
             if (CurrentScreen.TabOrder == null || CurrentScreen.TabOrder.Count() < 1) return;
             #region Check Hidden Hub Items
-            int HubHidden = 0;
+            int HubVisible = 0;
             if (game.ConvoManager.CurrentConversationHub != null)
             foreach (HubItem hItem in game.ConvoManager.CurrentConversationHub.HubItems)
             {
                 if (hItem.Item != null && hItem.Item.IsVisible == true)
                 {
-                    HubHidden++;
+                    HubVisible++;
                 }
             }
-            if (game.ScreenManager.CurrentScreen.Name == "HUD" && HubHidden == 0)
+            if (game.ScreenManager.CurrentScreen.Name == "HUD" && HubVisible == 0)
             {
                 return;
             }
@@ -1304,8 +1299,7 @@ namespace XNA_Engine_5_0_0
                 List<ScreenItem> items = new List<ScreenItem>();
                 foreach (ScreenItem tabItem in CurrentScreen.TabOrder)
                 {
-                    ScreenItem item = tabItem;
-                    items.Add(item);
+                    items.Add(tabItem);
                 }
                 #region Check Hidden Hub Items
                 if (game.ScreenManager.CurrentScreen.Name == "HUD")
@@ -1720,24 +1714,22 @@ namespace XNA_Engine_5_0_0
 
             foreach (DummyScreen screen in ScreenData.ScreenList)
             {
-                DummyScreen NewScreen = screen;
-                ScreenIdDictionary.Add(NewScreen.ScreenID, NewScreen);
-                ScreenNameDictionary.Add(NewScreen.Name, NewScreen);
+                ScreenIdDictionary.Add(screen.ScreenID, screen);
+                ScreenNameDictionary.Add(screen.Name, screen);
             }
             #region Bindings
             PopulateTextureDictionary();
 
             foreach (DummyScreen screen in ScreenData.ScreenList)
             {
-                DummyScreen NewScreen = screen;
-                if (NewScreen.TabOrder == null || NewScreen.TabOrder.Count < 1)
+                if (screen.TabOrder == null || screen.TabOrder.Count < 1)
                 {
-                    if (NewScreen.TabOrder == null) { NewScreen.TabOrder = new List<ScreenItem>(); }
-                    foreach (ScreenItem item in NewScreen.ItemData)
+                    if (screen.TabOrder == null) { screen.TabOrder = new List<ScreenItem>(); }
+                    foreach (ScreenItem item in screen.ItemData)
                     {
                         if (item.type == ElementType.Button || item.type == ElementType.Input)
                         {
-                            NewScreen.TabOrder.Add(item);
+                            screen.TabOrder.Add(item);
                         }
                         
                     }
