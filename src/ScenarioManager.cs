@@ -152,7 +152,7 @@ namespace XNA_Engine_5_0_0
         /// <param name="yaw"></param>
         private void UpdateAndApplyData(Vector3 position, float pitch, float yaw)
         {
-            Microsoft.Xna.Framework.Input.Mouse.SetPosition((int)Game.graphics.GraphicsDevice.Viewport.Width / 2, (int)Game.graphics.GraphicsDevice.Viewport.Height / 2);
+            Microsoft.Xna.Framework.Input.Mouse.SetPosition(Game.graphics.GraphicsDevice.Viewport.Width / 2, Game.graphics.GraphicsDevice.Viewport.Height / 2);
 
             if (Game.InputManager.Player != null)
             {
