@@ -1487,11 +1487,8 @@ namespace XNA_Engine_5_0_0
         /// </summary>
         public void SaveConversationData()
         {
-            ConversationData CD = new ConversationData();
-            CD = ConversationData;
-
             string filePath = "Xml\\" + Game.ScenarioLanguage + "\\" + Game.ScenarioLocation + "\\CovoData.xml";
-            DataManager.SavePathStorage<ConversationData>(CD, filePath);
+            DataManager.SavePathStorage<ConversationData>(ConversationData, filePath);
         }
     }
 }
