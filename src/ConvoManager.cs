@@ -423,37 +423,34 @@ namespace XNA_Engine_5_0_0
         /// <param name="hub"></param>
         private void ConvoManager_HubChangedEvent(ConversationHub hub)
         {
-            ScreenItem thi;
-
             if (hub.HubTextIcon != null)
             {
                 foreach (ScreenItem item in Game.ScreenManager.CurrentScreen.ItemData)
                 {
-                    thi = item;
-                    if (thi.name == "HubTextIcon")
+                    if (item.name == "HubTextIcon")
                     {
-                        thi.IsVisible = true;
-                        thi.ShowImage = true;
+                        item.IsVisible = true;
+                        item.ShowImage = true;
                         Debug.WriteLine("Updating hub text icon");
                         
 
                         switch (hub.SpokenOrThought)
                         {
                             case "Narrated":
-                                thi.texture = thi.textureA;
+                                item.texture = item.textureA;
                                 break;
                             case "Spoken":
-                                thi.texture = thi.textureB;
+                                item.texture = item.textureB;
                                 break;
                             case "Thought":
-                                thi.texture = thi.textureC;
+                                item.texture = item.textureC;
                                 break;
                             default:
                                 break;
                         }
 
-                        thi.Position = hub.HubTextIcon.Position;
-                        thi.Scale = hub.HubTextIcon.Scale;
+                        item.Position = hub.HubTextIcon.Position;
+                        item.Scale = hub.HubTextIcon.Scale;
                     }                    
                 }
             }
@@ -461,11 +458,10 @@ namespace XNA_Engine_5_0_0
             {
                 foreach (ScreenItem item in Game.ScreenManager.CurrentScreen.ItemData)
                 {
-                    thi = item;
-                    if (thi.name == "HubTextIcon")
+                    if (item.name == "HubTextIcon")
                     {
-                        thi.IsVisible = false;
-                        thi.ShowImage = false;
+                        item.IsVisible = false;
+                        item.ShowImage = false;
                     }
                 }
             }
@@ -717,17 +713,14 @@ namespace XNA_Engine_5_0_0
         public void DoDefaultLoadOfHub()
         {
             HubLoaded = false;
-            ScreenItem thi;
 
             if (CurrentConversationHub.EntryText != null)
             {
                 foreach (ScreenItem item in this.Game.ScreenManager.CurrentScreen.ItemData)
                 {
-                    thi = item;
-                   
-                    if (thi.name == this.Game.ScreenManager.CurrentScreen.HubAndSpoke.TopText)
+                    if (item.name == this.Game.ScreenManager.CurrentScreen.HubAndSpoke.TopText)
                     {
-                        thi.text = CurrentConversationHub.EntryText;
+                        item.text = CurrentConversationHub.EntryText;
 
                     }
                 }
@@ -847,42 +840,40 @@ namespace XNA_Engine_5_0_0
                     {
                         foreach (ScreenItem screenItem in this.Game.ScreenManager.CurrentScreen.ItemData)
                         {
-                            thi = screenItem;
-
-                            if (item.WheelLocation == WheelLocation.TL && thi.name == this.Game.ScreenManager.CurrentScreen.HubAndSpoke.TopLeft)
+                            if (item.WheelLocation == WheelLocation.TL && screenItem.name == this.Game.ScreenManager.CurrentScreen.HubAndSpoke.TopLeft)
                             {
-                                thi.text = item.Paraphrase;
-                                item.Item = thi;
+                                screenItem.text = item.Paraphrase;
+                                item.Item = screenItem;
                             }
 
-                            if (item.WheelLocation == WheelLocation.ML && thi.name == this.Game.ScreenManager.CurrentScreen.HubAndSpoke.MidLeft)
+                            if (item.WheelLocation == WheelLocation.ML && screenItem.name == this.Game.ScreenManager.CurrentScreen.HubAndSpoke.MidLeft)
                             {
-                                thi.text = item.Paraphrase;
-                                item.Item = thi;
+                                screenItem.text = item.Paraphrase;
+                                item.Item = screenItem;
                             }
 
-                            if (item.WheelLocation == WheelLocation.BL && thi.name == this.Game.ScreenManager.CurrentScreen.HubAndSpoke.BotLeft)
+                            if (item.WheelLocation == WheelLocation.BL && screenItem.name == this.Game.ScreenManager.CurrentScreen.HubAndSpoke.BotLeft)
                             {
-                                thi.text = item.Paraphrase;
-                                item.Item = thi;
+                                screenItem.text = item.Paraphrase;
+                                item.Item = screenItem;
                             }
 
-                            if (item.WheelLocation == WheelLocation.TR && thi.name == this.Game.ScreenManager.CurrentScreen.HubAndSpoke.TopRight)
+                            if (item.WheelLocation == WheelLocation.TR && screenItem.name == this.Game.ScreenManager.CurrentScreen.HubAndSpoke.TopRight)
                             {
-                                thi.text = item.Paraphrase;
-                                item.Item = thi;
+                                screenItem.text = item.Paraphrase;
+                                item.Item = screenItem;
                             }
 
-                            if (item.WheelLocation == WheelLocation.MR && thi.name == this.Game.ScreenManager.CurrentScreen.HubAndSpoke.MidRight)
+                            if (item.WheelLocation == WheelLocation.MR && screenItem.name == this.Game.ScreenManager.CurrentScreen.HubAndSpoke.MidRight)
                             {
-                                thi.text = item.Paraphrase;
-                                item.Item = thi;
+                                screenItem.text = item.Paraphrase;
+                                item.Item = screenItem;
                             }
 
-                            if (item.WheelLocation == WheelLocation.BR && thi.name == this.Game.ScreenManager.CurrentScreen.HubAndSpoke.BotRight)
+                            if (item.WheelLocation == WheelLocation.BR && screenItem.name == this.Game.ScreenManager.CurrentScreen.HubAndSpoke.BotRight)
                             {
-                                thi.text = item.Paraphrase;
-                                item.Item = thi;
+                                screenItem.text = item.Paraphrase;
+                                item.Item = screenItem;
                             }
                         }
                     }
@@ -891,13 +882,11 @@ namespace XNA_Engine_5_0_0
                 // update top text of screen....
                 foreach (ScreenItem item in this.Game.ScreenManager.CurrentScreen.ItemData)
                 {
-                    thi = item;
-
-                    if (thi.name == this.Game.ScreenManager.CurrentScreen.HubAndSpoke.TopText)
+                    if (item.name == this.Game.ScreenManager.CurrentScreen.HubAndSpoke.TopText)
                     {
                         if (CurrentConversationHub.EntryText != null && CurrentConversationHub.EntryText != string.Empty)
                         {
-                            thi.text = CurrentConversationHub.EntryText;
+                            item.text = CurrentConversationHub.EntryText;
                         }
                         else
                         {
@@ -916,12 +905,11 @@ namespace XNA_Engine_5_0_0
                         
                         foreach (ScreenItem item in this.Game.ScreenManager.CurrentScreen.ItemData)
                         {
-                            thi = item;
-                            if (thi.name == this.Game.ScreenManager.CurrentScreen.HubAndSpoke.TopText)
+                            if (item.name == this.Game.ScreenManager.CurrentScreen.HubAndSpoke.TopText)
                             {
                                 if (CurrentConversationHub.EntryText != null && CurrentConversationHub.EntryText != string.Empty)
                                 {
-                                    Game.TTSManager.PlayTextToSpeech(thi.text);
+                                    Game.TTSManager.PlayTextToSpeech(item.text);
                                 }
                             }
                         }
