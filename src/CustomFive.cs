@@ -869,13 +869,11 @@ namespace XNA_Engine_5_0_0
 
         public override void OverrideCamera(String convo, string hub)
         {
-            string str = convo;
-            if (str != null)
+            if (convo != null)
             {
-                if (str != "IT.1")
+                if (convo != "IT.1")
                     return;
-                str = hub;
-                if (str == "1.5")
+                if (hub == "1.5")
                 {
                     Debug.WriteLine("Caught end of convo 1.5");
                     Debug.WriteLine("Set Camera For 1.5");
