@@ -967,8 +967,8 @@ namespace XNA_Engine_5_0_0
                 if ((Game.ScreenManager.CurrentScreen.ActionWheel != null ) &&
                     (Game.ScreenManager.CurrentScreen.ActionWheel.ActionA != null))
                 {
-                    string K = Game.ScreenManager.CurrentScreen.ActionWheel.ActionA;
-                    Game.ScreenManager.CurrentScreen.ItemData[Game.ScreenManager.GetItemIDFromItemListByName(K)].text = "";
+                    string actionAName = Game.ScreenManager.CurrentScreen.ActionWheel.ActionA;
+                    Game.ScreenManager.CurrentScreen.ItemData[Game.ScreenManager.GetItemIDFromItemListByName(actionAName)].text = "";
                 }
             }
         
