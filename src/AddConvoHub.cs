@@ -197,21 +197,21 @@ namespace XNA_Engine_5_0_0
 
         private void SetHubID()
         {
-            int iaColid = -1;
+            int freeId = -1;
             for (int i = 0; i < Game.ConvoManager.CurrentConversation.ConversationHubs.Count(); i++)
             {
                 if (Game.ConvoManager.CurrentConversation.ConversationHubs[i].HubId != i)
                 {
-                    iaColid = i;
-                    System.Diagnostics.Debug.WriteLine("setting Hub id to: " + iaColid);
+                    freeId = i;
+                    System.Diagnostics.Debug.WriteLine("setting Hub id to: " + freeId);
                     break;
                 }
             }
-            if (iaColid == -1)
+            if (freeId == -1)
             {
-                iaColid = Game.ConvoManager.CurrentConversation.ConversationHubs.Count();
+                freeId = Game.ConvoManager.CurrentConversation.ConversationHubs.Count();
             }
-            HubID.Text = iaColid.ToString();
+            HubID.Text = freeId.ToString();
         }
 
         private bool HubNameCheck(string name)
