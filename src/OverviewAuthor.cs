@@ -750,9 +750,8 @@ namespace XNA_Engine_5_0_0
                 this.cEnvironment.Items.Add(scene.Name);
             }
 
-            foreach (DummyScreen p in this.ScreenManager.ScreenIdDictionary.Values)
+            foreach (DummyScreen screen in this.ScreenManager.ScreenIdDictionary.Values)
             {
-                DummyScreen screen = p;
                 this.cScreen.Items.Add(screen.Name);
             }
 
@@ -778,25 +777,22 @@ namespace XNA_Engine_5_0_0
             }
 
             this.EntryScreenBox.Items.Clear();
-            foreach (DummyScreen p in this.ScreenManager.ScreenIdDictionary.Values)
+            foreach (DummyScreen screen in this.ScreenManager.ScreenIdDictionary.Values)
             {
-                DummyScreen screen = p;
                 this.EntryScreenBox.Items.Add(screen.Name);
             }
             this.EntryScreenBox.SelectedItem = this.ScreenManager.EntryScreen.Name;
 
             this.PauseScreenBox.Items.Clear();
-            foreach (DummyScreen p in this.ScreenManager.ScreenIdDictionary.Values)
+            foreach (DummyScreen screen in this.ScreenManager.ScreenIdDictionary.Values)
             {
-                DummyScreen screen = p;
                 this.PauseScreenBox.Items.Add(screen.Name);
             }
             this.PauseScreenBox.SelectedItem = this.ScreenManager.PauseScreen.Name;
 
 
-            foreach (DummyScreen p in this.ScreenManager.ScreenIdDictionary.Values)
+            foreach (DummyScreen screen in this.ScreenManager.ScreenIdDictionary.Values)
             {
-                DummyScreen screen = p;
                 this.gScreen.Items.Add(screen.Name);
             }
             this.gScreen.SelectedItem = this.ScreenManager.GameScreen.Name;
