@@ -361,21 +361,18 @@ namespace XNA_Engine_5_0_0
             if (CurrentNaturalScreenData == null) CurrentNaturalScreenData = new CurrentScreenData();
             if (CurrentDefaultScreenData == null) CurrentDefaultScreenData = new CurrentScreenData();
 
-            DummyScreen Screen;
             foreach (DummyScreen screen in NaturalScreenData.ScreenList)
             {
-                Screen = screen;
-                if (Screen.Name == ScreenComboBox.SelectedItem.ToString())
+                if (screen.Name == ScreenComboBox.SelectedItem.ToString())
                 {
-                    CurrentNaturalScreenData.Screen = Screen;
+                    CurrentNaturalScreenData.Screen = screen;
                 }
             }
             foreach (DummyScreen screen in DefaultScreenData.ScreenList)
             {
-                Screen = screen;
-                if (Screen.Name == ScreenComboBox.SelectedItem.ToString())
+                if (screen.Name == ScreenComboBox.SelectedItem.ToString())
                 {
-                    CurrentDefaultScreenData.Screen = Screen;
+                    CurrentDefaultScreenData.Screen = screen;
                 }
             }
             System.Diagnostics.Debug.WriteLine("Updated Current Screen Data[s]");
