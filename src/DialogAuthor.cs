@@ -1582,7 +1582,7 @@ namespace XNA_Engine_5_0_0
             {
                 SelectSpokenBox.SelectedItem = "Spoken";
             }
-            PrieviewCheck.Checked = Convert.ToBoolean(ConvoManager.CurrentConversationHub.RollOverVisibilityBT);
+            PrieviewCheck.Checked = ConvoManager.CurrentConversationHub.RollOverVisibilityBT;
             SpokeInPlayCheck();
             PopulateIncrementSelection();
             PopulateConversationSelection();
