@@ -790,7 +790,7 @@ namespace XNA_Engine_5_0_0
 
             if (PopulatingFields) { return; }
 
-            int id = CameraNameDictionary[(string)CameraSelect.SelectedItem.ToString()].ID;
+            int id = CameraNameDictionary[CameraSelect.SelectedItem.ToString()].ID;
             CurrentCamera = CameraManager.CameraIdDictionary[id];
             PopulatePropertyFields();
             Game.AuthoringTools.cCamera.SelectedItem = CurrentCamera.Name;
@@ -799,8 +799,6 @@ namespace XNA_Engine_5_0_0
         private void CameraName_TextChanged(object sender, EventArgs e)
         {
             if (PopulatingFields) { return; }
-
-            int id = CurrentCamera.ID;
 
             if (CameraName.Text != "")
             {
@@ -815,8 +813,6 @@ namespace XNA_Engine_5_0_0
         private void CameraTypeBox_SelectedValueChanged(object sender, EventArgs e)
         {
             if (PopulatingFields) { return; }
-
-            int id = CurrentCamera.ID;
 
             switch (CameraTypeBox.SelectedItem.ToString())
             {
@@ -912,7 +908,7 @@ namespace XNA_Engine_5_0_0
             if (PosZ.Text == "" || PosZ.Text == "-") { vector.Z = 0; }
             else float.TryParse(PosZ.Text, out vector.Z);
 
-            int id = CameraNameDictionary[(string)CameraSelect.SelectedItem.ToString()].ID;
+            int id = CameraNameDictionary[CameraSelect.SelectedItem.ToString()].ID;
             CameraManager.CameraIdDictionary[id].Position = vector;
             
             if (PosX.Text == "" || PosX.Text == "-") { return; }
@@ -934,7 +930,7 @@ namespace XNA_Engine_5_0_0
             if (TgtZ.Text == "" || TgtZ.Text == "-") { vector.Z = 0; }
             else float.TryParse(TgtZ.Text, out vector.Z);
 
-            int id = CameraNameDictionary[(string)CameraSelect.SelectedItem.ToString()].ID;
+            int id = CameraNameDictionary[CameraSelect.SelectedItem.ToString()].ID;
             CameraManager.CameraIdDictionary[id].Target = vector;
 
             if (TgtX.Text == "" || TgtX.Text == "-") { return; }
@@ -951,7 +947,7 @@ namespace XNA_Engine_5_0_0
             float near = 0;
             if (NearPlane.Text == "" || NearPlane.Text == "-") { near = 1; }
             else if (!float.TryParse(NearPlane.Text, out near)) { near = 1; }
-            int id = CameraNameDictionary[(string)CameraSelect.SelectedItem.ToString()].ID;
+            int id = CameraNameDictionary[CameraSelect.SelectedItem.ToString()].ID;
             CameraManager.CameraIdDictionary[id].NearPlane = near;
             CameraManager.CameraIdDictionary[id].CreateProjectionMatrix();
             CameraManager.CameraIdDictionary[id].CreateViewMatrix();
@@ -965,7 +961,7 @@ namespace XNA_Engine_5_0_0
             float far = 0;
             if (FarPlane.Text == "" || FarPlane.Text == "-") { far = 1; }
             else if (!float.TryParse(FarPlane.Text, out far)) { far = 1; }
-            int id = CameraNameDictionary[(string)CameraSelect.SelectedItem.ToString()].ID;
+            int id = CameraNameDictionary[CameraSelect.SelectedItem.ToString()].ID;
             CameraManager.CameraIdDictionary[id].FarPlane = far;
             CameraManager.CameraIdDictionary[id].CreateProjectionMatrix();
             CameraManager.CameraIdDictionary[id].CreateViewMatrix();
@@ -979,7 +975,7 @@ namespace XNA_Engine_5_0_0
             float fov = 0;
             if (FieldOfView.Text == "" || FieldOfView.Text == "-") { fov = 1; }
             else if (!float.TryParse(FieldOfView.Text, out fov)) { fov = 1; }
-            int id = CameraNameDictionary[(string)CameraSelect.SelectedItem.ToString()].ID;
+            int id = CameraNameDictionary[CameraSelect.SelectedItem.ToString()].ID;
             CameraManager.CameraIdDictionary[id].FieldOfView = fov;
             CameraManager.CameraIdDictionary[id].CreateProjectionMatrix();
             CameraManager.CameraIdDictionary[id].CreateViewMatrix();
@@ -993,7 +989,7 @@ namespace XNA_Engine_5_0_0
             float yaw = 0;
             if (CameraYaw.Text == "" || CameraYaw.Text == "-") { yaw = 1; }
             else if (!float.TryParse(CameraYaw.Text, out yaw)) { yaw = 1; }
-            int id = CameraNameDictionary[(string)CameraSelect.SelectedItem.ToString()].ID;
+            int id = CameraNameDictionary[CameraSelect.SelectedItem.ToString()].ID;
             CameraManager.CameraIdDictionary[id].CameraYaw = yaw;
             CameraManager.ResetCameraData();
         }
@@ -1005,7 +1001,7 @@ namespace XNA_Engine_5_0_0
             float pitch = 0;
             if (CameraPitch.Text == "" || CameraPitch.Text == "-") { pitch = 1; }
             else if (!float.TryParse(CameraPitch.Text, out pitch)) { pitch = 1; }
-            int id = CameraNameDictionary[(string)CameraSelect.SelectedItem.ToString()].ID;
+            int id = CameraNameDictionary[CameraSelect.SelectedItem.ToString()].ID;
             CameraManager.CameraIdDictionary[id].CameraPitch = pitch;
             CameraManager.ResetCameraData();
         }
@@ -1017,7 +1013,7 @@ namespace XNA_Engine_5_0_0
             float roll = 0;
             if (CameraRoll.Text == "" || CameraRoll.Text == "-") { roll = 1; }
             else if (!float.TryParse(CameraRoll.Text, out roll)) { roll = 1; }
-            int id = CameraNameDictionary[(string)CameraSelect.SelectedItem.ToString()].ID;
+            int id = CameraNameDictionary[CameraSelect.SelectedItem.ToString()].ID;
             CameraManager.CameraIdDictionary[id].CameraRoll = roll;
             CameraManager.ResetCameraData();
         }
@@ -1029,7 +1025,7 @@ namespace XNA_Engine_5_0_0
             float min = 0;
             if (YawMin.Text == "" || YawMin.Text == "-") { min = 1; }
             else if (!float.TryParse(YawMin.Text, out min)) { min = 1; }
-            int id = CameraNameDictionary[(string)CameraSelect.SelectedItem.ToString()].ID;
+            int id = CameraNameDictionary[CameraSelect.SelectedItem.ToString()].ID;
             CameraManager.CameraIdDictionary[id].YawMin = min;
             CameraManager.ResetCameraData();
         }
@@ -1041,7 +1037,7 @@ namespace XNA_Engine_5_0_0
             float max = 0;
             if (YawMax.Text == "" || YawMax.Text == "-") { max = 1; }
             else if (!float.TryParse(YawMax.Text, out max)) { max = 1; }
-            int id = CameraNameDictionary[(string)CameraSelect.SelectedItem.ToString()].ID;
+            int id = CameraNameDictionary[CameraSelect.SelectedItem.ToString()].ID;
             CameraManager.CameraIdDictionary[id].YawMax = max;
             CameraManager.ResetCameraData();
         }
@@ -1053,7 +1049,7 @@ namespace XNA_Engine_5_0_0
             float min = 0;
             if (PitchMin.Text == "" || PitchMin.Text == "-") { min = 1; }
             else if (!float.TryParse(PitchMin.Text, out min)) { min = 1; }
-            int id = CameraNameDictionary[(string)CameraSelect.SelectedItem.ToString()].ID;
+            int id = CameraNameDictionary[CameraSelect.SelectedItem.ToString()].ID;
             CameraManager.CameraIdDictionary[id].PitchMin = min;
             CameraManager.ResetCameraData();
         }
@@ -1065,7 +1061,7 @@ namespace XNA_Engine_5_0_0
             float max = 0;
             if (PitchMax.Text == "" || PitchMax.Text == "-") { max = 1; }
             else if (!float.TryParse(PitchMax.Text, out max)) { max = 1; }
-            int id = CameraNameDictionary[(string)CameraSelect.SelectedItem.ToString()].ID;
+            int id = CameraNameDictionary[CameraSelect.SelectedItem.ToString()].ID;
             CameraManager.CameraIdDictionary[id].PitchMax = max;
             CameraManager.ResetCameraData();
         }
@@ -1077,7 +1073,7 @@ namespace XNA_Engine_5_0_0
             float min = 0;
             if (RollMin.Text == "" || RollMin.Text == "-") { min = 1; }
             else if (!float.TryParse(RollMin.Text, out min)) { min = 1; }
-            int id = CameraNameDictionary[(string)CameraSelect.SelectedItem.ToString()].ID;
+            int id = CameraNameDictionary[CameraSelect.SelectedItem.ToString()].ID;
             CameraManager.CameraIdDictionary[id].RollMin = min;
             CameraManager.ResetCameraData();
         }
@@ -1089,7 +1085,7 @@ namespace XNA_Engine_5_0_0
             float max = 0;
             if (RollMax.Text == "" || RollMax.Text == "-") { max = 1; }
             else if (!float.TryParse(RollMax.Text, out max)) { max = 1; }
-            int id = CameraNameDictionary[(string)CameraSelect.SelectedItem.ToString()].ID;
+            int id = CameraNameDictionary[CameraSelect.SelectedItem.ToString()].ID;
             CameraManager.CameraIdDictionary[id].RollMax = max;
             CameraManager.ResetCameraData();
         }
