@@ -527,7 +527,6 @@ namespace XNA_Engine_5_0_0
 
         private void CameraName_TextChanged(object sender, EventArgs e)
         {
-            int ID = CurrentCamera.ID;
             if (CameraName.Text != "")
             {
                 CurrentCamera.Name = CameraName.Text;
@@ -545,7 +544,6 @@ namespace XNA_Engine_5_0_0
                 return;
             }
             populated = false;
-            int ID = CurrentCamera.ID;
             switch (CameraTypeBox.SelectedItem.ToString())
             {
                 case ("Default"):
