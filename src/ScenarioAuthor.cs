@@ -103,7 +103,7 @@ namespace XNA_Engine_5_0_0
             float.TryParse(StartPositionY.Text, out iY);
             float.TryParse(StartPositionZ.Text, out iZ);
 
-            Game.ScenarioManager.ScenarioData.StartPosition = new Microsoft.Xna.Framework.Vector3((float)iX, (float)iY, (float)iZ);
+            Game.ScenarioManager.ScenarioData.StartPosition = new Microsoft.Xna.Framework.Vector3(iX, iY, iZ);
 
             Game.ScenarioManager.SaveScenarioData();
         }
