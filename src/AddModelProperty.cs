@@ -173,7 +173,7 @@ namespace XNA_Engine_5_0_0
             }
             else
             {
-                try { int temp = Convert.ToInt32(PropValue.Text); }
+                try { Convert.ToInt32(PropValue.Text); }
                 catch { errorMessage += "Value not valid "; }
             }
 
