@@ -28,23 +28,23 @@ namespace XNA_Engine_5_0_0
         /// </summary>
         private void InitializeComponent()
         {
-            this.ScreenID = new System.Windows.Forms.TextBox();
+            this.ModelId = new System.Windows.Forms.TextBox();
             this.CancelButton = new System.Windows.Forms.Button();
             this.OkButton = new System.Windows.Forms.Button();
-            this.ScreenName = new System.Windows.Forms.TextBox();
+            this.ModelName = new System.Windows.Forms.TextBox();
             this.comboBox1 = new System.Windows.Forms.ComboBox();
             this.label1 = new System.Windows.Forms.Label();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.label2 = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
-            // ScreenID
+            // ModelId
             // 
-            this.ScreenID.Enabled = false;
-            this.ScreenID.Location = new System.Drawing.Point(11, 293);
-            this.ScreenID.Name = "ScreenID";
-            this.ScreenID.Size = new System.Drawing.Size(96, 20);
-            this.ScreenID.TabIndex = 7;
+            this.ModelId.Enabled = false;
+            this.ModelId.Location = new System.Drawing.Point(11, 293);
+            this.ModelId.Name = "ModelId";
+            this.ModelId.Size = new System.Drawing.Size(96, 20);
+            this.ModelId.TabIndex = 7;
             // 
             // CancelButton
             // 
@@ -66,13 +66,13 @@ namespace XNA_Engine_5_0_0
             this.OkButton.UseVisualStyleBackColor = true;
             this.OkButton.Click += new System.EventHandler(this.OkButton_Click);
             // 
-            // ScreenName
+            // ModelName
             // 
-            this.ScreenName.Location = new System.Drawing.Point(11, 264);
-            this.ScreenName.Name = "ScreenName";
-            this.ScreenName.Size = new System.Drawing.Size(258, 20);
-            this.ScreenName.TabIndex = 4;
-            this.ScreenName.TextChanged += new System.EventHandler(this.ScreenName_TextChanged);
+            this.ModelName.Location = new System.Drawing.Point(11, 264);
+            this.ModelName.Name = "ModelName";
+            this.ModelName.Size = new System.Drawing.Size(258, 20);
+            this.ModelName.TabIndex = 4;
+            this.ModelName.TextChanged += new System.EventHandler(this.ModelName_TextChanged);
             // 
             // comboBox1
             // 
@@ -119,10 +119,10 @@ namespace XNA_Engine_5_0_0
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.comboBox1);
-            this.Controls.Add(this.ScreenID);
+            this.Controls.Add(this.ModelId);
             this.Controls.Add(this.CancelButton);
             this.Controls.Add(this.OkButton);
-            this.Controls.Add(this.ScreenName);
+            this.Controls.Add(this.ModelName);
             this.Name = "AddModelAuthor";
             this.Text = "Model Lib";
             this.Load += new System.EventHandler(this.AddModelAuthor_Load);
@@ -133,10 +133,10 @@ namespace XNA_Engine_5_0_0
 
         #endregion
 
-        private System.Windows.Forms.TextBox ScreenID;
+        private System.Windows.Forms.TextBox ModelId;
         private System.Windows.Forms.Button CancelButton;
         private System.Windows.Forms.Button OkButton;
-        private System.Windows.Forms.TextBox ScreenName;
+        private System.Windows.Forms.TextBox ModelName;
         private System.Windows.Forms.ComboBox comboBox1;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.GroupBox groupBox1;

@@ -41,7 +41,7 @@ namespace XNA_Engine_5_0_0
         {
             PopulatingFields = true;
 
-            ScreenID.Text = GetModelIdNumber().ToString();
+            ModelId.Text = GetModelIdNumber().ToString();
             foreach (var m in ModelLibEnvironment.ModelNameLib.Values)
             {
                 comboBox1.Items.Add(m.Name);
@@ -118,10 +118,10 @@ namespace XNA_Engine_5_0_0
             }
         }
 
-        private void ScreenName_TextChanged(object sender, EventArgs e)
+        private void ModelName_TextChanged(object sender, EventArgs e)
         {
             if (PopulatingFields) return;
-            NewModelName = ScreenName.Text;
+            NewModelName = ModelName.Text;
         }
 
         private void comboBox1_SelectedValueChanged(object sender, EventArgs e)
