@@ -470,7 +470,7 @@ namespace XNA_Engine_5_0_0
             this.materialEditorToolStripMenuItem.Name = "materialEditorToolStripMenuItem";
             this.materialEditorToolStripMenuItem.Size = new System.Drawing.Size(136, 22);
             this.materialEditorToolStripMenuItem.Text = "Material Lib";
-            this.materialEditorToolStripMenuItem.Click += new System.EventHandler(this.button1_Click);
+            this.materialEditorToolStripMenuItem.Click += new System.EventHandler(this.MaterialLib_Click);
             // 
             // modelLibToolStripMenuItem
             // 

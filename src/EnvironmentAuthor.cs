@@ -105,9 +105,9 @@ namespace XNA_Engine_5_0_0
         {
             PopulatingFields = true;
             cModel.Items.Clear(); //Model List Combo
-            foreach (DefaultModel kp in EnviroManager.CurrentEnvironment.EnviroModels)
+            foreach (DefaultModel model in EnviroManager.CurrentEnvironment.EnviroModels)
             {
-                cModel.Items.Add(kp.Name);
+                cModel.Items.Add(model.Name);
             }
             EnvironmentBox.Items.Clear(); //Scene List Combo
             foreach (DummyEnvironment d in EnviroManager.EnviroIdDictionary.Values)
@@ -183,7 +183,7 @@ namespace XNA_Engine_5_0_0
             MessageBox.Show("The ModelLib is not enabled for this release!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void MaterialLib_Click(object sender, EventArgs e)
         {
             MessageBox.Show("The Material Lib is not enabled for this release!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
@@ -228,10 +228,10 @@ namespace XNA_Engine_5_0_0
 
         private void DelScene_Click(object sender, EventArgs e)
         {
-            string obs = null;
+            string sceneName = null;
             try
             {
-                obs = EnvironmentBox.SelectedItem.ToString();
+                sceneName = EnvironmentBox.SelectedItem.ToString();
             }
             catch (Exception)
             {
@@ -239,8 +239,8 @@ namespace XNA_Engine_5_0_0
             }
             try
             {
-                obs = EnvironmentBox.SelectedItem.ToString();
-                int key = Game.EnviroManager.GetEnviroListIdByName(obs);
+                sceneName = EnvironmentBox.SelectedItem.ToString();
+                int key = Game.EnviroManager.GetEnviroListIdByName(sceneName);
                 Game.EnviroManager.EnviroIdDictionary.Remove(key);
                 EnvironmentBox.SelectedItem = Game.EnviroManager.EnviroIdDictionary.Values.First().Name; //Set new selection
 
